@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace MyVerticalColorPicker
+{
+    public partial class frmEditColorChip : Form
+    {
+        
+    }
+}
