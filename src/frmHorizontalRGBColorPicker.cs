@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using MyVerticalColorPicker.Declarations;
 using MyVerticalColorPicker.Operations;
 using MyVerticalColorPicker.UserControls;
 
@@ -35,7 +34,7 @@ namespace MyVerticalColorPicker
         /// Raised after each slider scroll. SelectedColor already holds the new colour when
         /// handlers run.
         /// </summary>
-        public EventHandler ColorChanged;
+        public System.EventHandler ColorChanged;
 
         protected override void Dispose(bool disposing)
         {

@@ -23,7 +23,7 @@ namespace MyVerticalColorPicker
 
                 _colorPickerRGB.FrmMain = this;
 
-                _colorPickerRGB.ColorChanged += new EventHandler(colorChangedRGB);
+                _colorPickerRGB.ColorChanged += new System.EventHandler(colorChangedRGB);
 
                 _colorPickerRGB.TopMost = true;
                 _colorPickerRGB.BringToFront();
@@ -43,7 +43,7 @@ namespace MyVerticalColorPicker
 
                     _colorPickerRGB.FrmMain = this;
 
-                    _colorPickerRGB.ColorChanged += new EventHandler(colorChangedRGB);
+                    _colorPickerRGB.ColorChanged += new System.EventHandler(colorChangedRGB);
                     
                     _colorPickerRGB.TopMost = true;
                     _colorPickerRGB.BringToFront();

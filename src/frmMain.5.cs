@@ -144,7 +144,7 @@ namespace MyVerticalColorPicker
 					AppDefs.ACTION_SPECIFIER specifiedAction = actionSpecifier.SpecifiedAction;
 
 					// If the user has selected to cancel...
-					if (specifiedAction == AppDefs.ACTION_SPECIFIER.CANCEL)
+					if (specifiedAction == AppDefs.ACTION_SPECIFIER.CLOSE_WINDOW)
 					{
 					}
 					// If the user has selected to remove Color Points...

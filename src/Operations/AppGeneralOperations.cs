@@ -4,6 +4,9 @@ using System.Windows.Forms;
 
 namespace MyVerticalColorPicker.Operations
 {
+    /// <summary>
+    /// An empty base class; AppMagnifierOperations derives from it.
+    /// </summary>
     public class AppGeneralOperations
     {
         public AppGeneralOperations()
