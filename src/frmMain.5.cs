@@ -50,8 +50,10 @@ namespace MyVerticalColorPicker
 				Point outlineLocation = Outline.GetLocation();
 				Size outlineSize = Outline.GetSize();
 
-				// Calculate relative to top and left of pnlStorageColors
-				Point syncedStartLocation = new Point(outlineLocation.X - this.Left - 5, outlineLocation.Y - this.Top - this.pnlTop.Height - 22);
+				// Calculate relative to top and left of pnlStorageColors: the exact inverse of the
+				// offsets MouseMove adds, pnlColors.Top included (it is not 32 where the font
+				// scales the form).
+				Point syncedStartLocation = new Point(outlineLocation.X - this.Left - 5, outlineLocation.Y - this.Top - this.pnlTop.Height - (pnlColors.Top - 10));
 				Size syncedOutlineSize = outlineSize;
 
 				// Check if we want to add a new point (default will be white...)
