@@ -268,6 +268,20 @@ namespace MyVerticalColorPicker
             e.Cancel = true;
         }
 
+        /// <summary>
+        /// Mono raises OnClosing on Application.Exit as well (Windows raises only FormClosing
+        /// there), so the cancel above kept the exit items from ending the program. An exit asked
+        /// for by the application goes ahead, as on Windows.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+            {
+                e.Cancel = false;
+            }
+            base.OnFormClosing(e);
+        }
+
         #endregion System Close Clean Up
 
         #endregion Event Handler
