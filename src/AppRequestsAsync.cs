@@ -107,6 +107,9 @@ namespace MyVerticalColorPicker
                                 }
                             }
                             while (count > 0);
+                            // Closing hands the connection back; Mono keeps two per server, so
+                            // without it the third request of a session waited out its timeout.
+                            httpResponse.Close();
                             bOkay = true;
 
                             if (bOkay)
