@@ -80,23 +80,26 @@ namespace Tests
         }
 
         [Fact]
-        public void SuggestionIsStoredWithItsFieldsAndReceived()
+        public void SuggestionsAreStoredWithTheirFieldsAndReceived()
         {
             int before = File.ReadAllLines(Store).Length;
             using (MainWindow w = new MainWindow())
             {
                 string counter = null;
-                List<string> shown = Suggest(w.Form, form =>
+                Assert.Equal(new[] { "Request/Suggestion received and stored." }, Suggest(w.Form, form =>
                 {
                     Fill(form, "More greens & blues = 100%");
                     Raise(UI.Get<TextBoxBase>(form, "txtRequests"), "OnKeyUp", new KeyEventArgs(Keys.D0));
                     counter = UI.Get<Label>(form, "lblCharsLeft").Text;
-                });
+                }));
                 Assert.Equal("Chars left: 11974", counter);
-                Assert.Equal(new[] { "Request/Suggestion received and stored." }, shown);
+                // The third post of a session once waited for a connection the first two kept.
+                for (int i = 0; i < 2; i++)
+                    Assert.Equal(new[] { "Request/Suggestion received and stored." }, Suggest(w.Form, form => Fill(form, "More greens & blues = 100%")));
             }
-            Assert.Equal(new[] { "{\"sr_programid\": \"My Vertical Color Picker\", \"sr_name\": \"Ann Lee\", \"sr_email\": \"ann@example.org\", "
-                + "\"sr_section\": \"Support Request\", \"sr_request\": \"More greens & blues = 100%\"}" }, File.ReadAllLines(Store).Skip(before));
+            string stored = "{\"sr_programid\": \"My Vertical Color Picker\", \"sr_name\": \"Ann Lee\", \"sr_email\": \"ann@example.org\", "
+                + "\"sr_section\": \"Support Request\", \"sr_request\": \"More greens & blues = 100%\"}";
+            Assert.Equal(new[] { stored, stored, stored }, File.ReadAllLines(Store).Skip(before));
         }
 
         [Fact]
