@@ -132,7 +132,6 @@ namespace MyVerticalColorPicker
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.AutoSize = true;
             this.ClientSize = new System.Drawing.Size(40, 357);
             this.ContextMenuStrip = this.ctxMenu;
             this.Controls.Add(this.pnlMain);
