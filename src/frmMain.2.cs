@@ -690,9 +690,9 @@ namespace MyVerticalColorPicker
             {
                 if (_colorPickerRGB != null && !_colorPickerRGB.IsDisposed && _colorPickerRGB.Visible)
                 {
-                    _colorPickerRGB.RGBRed = Color.FromArgb((int)txtRGBPickerR.Value, 0, 0);
-                    _colorPickerRGB.RGBGreen = Color.FromArgb(0, (int)txtRGBPickerG.Value, 0);
-                    _colorPickerRGB.RGBBlue = Color.FromArgb(0, 0, (int)txtRGBPickerB.Value);
+                    _colorPickerRGB.RGBRed = Color.FromArgb((int)txtHuePickerR.Value, 0, 0);
+                    _colorPickerRGB.RGBGreen = Color.FromArgb(0, (int)txtHuePickerG.Value, 0);
+                    _colorPickerRGB.RGBBlue = Color.FromArgb(0, 0, (int)txtHuePickerB.Value);
                 }
 
                 if (_colorPicker != null && !_colorPicker.IsDisposed && _colorPicker.Visible)
