@@ -124,6 +124,40 @@ namespace Tests
             });
         }
 
+        /// <summary>
+        /// Raises a control's event as Windows Forms does, through its protected On... method
+        /// (OnClick, OnMouseDown, OnKeyUp, ...), so the handlers wired to it run.
+        /// </summary>
+        public static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// Types text into a NumericUpDown field: its text box takes the text and raises KeyUp,
+        /// as a key released there does.
+        /// </summary>
+        public static void Type(NumericUpDown field, string text)
+        {
+            field.Controls[1].Text = text;
+            Raise(field.Controls[1], "OnKeyUp", new KeyEventArgs(Keys.D0));
+        }
+
+        /// <summary>
+        /// The clipboard's text. Under Mono a read now and then comes back empty, so an empty
+        /// read is tried again a few times.
+        /// </summary>
+        public static string ClipboardText()
+        {
+            string text = Clipboard.GetText();
+            for (int i = 0; i < 5 && text.Length == 0; i++)
+            {
+                Pump(50);
+                text = Clipboard.GetText();
+            }
+            return text;
+        }
+
         public static void Pump(int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
@@ -166,6 +200,7 @@ namespace Tests
             UI.Set(Form, "_preventFormClosing", true);
             Form.Close();
             Form.Dispose();
+            UI.Get<System.Threading.Thread>(Form, "myThreadMagnifier").Join(5000);
         }
     }
 }

@@ -1,0 +1,330 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using MyVerticalColorPicker;
+using MyVerticalColorPicker.UserControls;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The chips on the board, their menus, the board menu and the colour chip properties panel
+    /// (jobs 2, 7 to 10, 27 and 28).
+    /// </summary>
+    public class ChipTests
+    {
+        private static readonly string[] Values = { "10,200,77", "0AC84D", "0,204,102", "00CC66" };
+
+        [Fact]
+        public void ClickSelectsAChipAndShowsItsValuesAndTheEmptyBoardClearsThem()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                ucColorItem[] chips = Chips(w);
+                Colour(chips[1], 10, 200, 77);
+                UI.Raise(chips[0], "OnClick", EventArgs.Empty);
+                UI.Raise(chips[1], "OnClick", EventArgs.Empty);
+                Assert.Equal(BorderStyle.FixedSingle, chips[1].BorderStyle);
+                Assert.All(chips.Where(c => c != chips[1]), c => Assert.Equal(BorderStyle.Fixed3D, c.BorderStyle));
+                Assert.Equal(Values, PanelValues(w));
+
+                UI.Raise(UI.Get<Panel>(w.Form, "pnlColors"), "OnClick", EventArgs.Empty);
+                Assert.Equal(new[] { "", "", "", "" }, PanelValues(w));
+            }
+        }
+
+        [Fact]
+        public void DoubleClickEditsKeyAndDescriptionOnlyOnOk()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                ucColorItem chip = Chips(w)[0];
+                Edit(chip, "k1", "d1", f => UI.Click(f, "btnOK"));
+                Assert.Equal("k1", chip.RgbColor.ItemKey);
+                Assert.Equal("d1", chip.RgbColor.ItemDescription);
+
+                string[] shown = Edit(chip, "k2", "d2", f => UI.Click(f, "btnCancel"));
+                Assert.Equal(new[] { "k1", "d1" }, shown);
+                Edit(chip, "k3", "d3", f => UI.Raise(f, "OnKeyUp", new KeyEventArgs(Keys.Escape)));
+                Assert.Equal("k1", chip.RgbColor.ItemKey);
+                Assert.Equal("d1", chip.RgbColor.ItemDescription);
+            }
+        }
+
+        [Fact]
+        public void ChipMenuBringsToFrontSendsToBackDuplicatesAndDeletes()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                Panel board = UI.Get<Panel>(w.Form, "pnlColors");
+                ucColorItem[] chips = Chips(w);
+                ChipMenu(w, chips[5], "bringToFrontToolStripMenuItem");
+                Assert.Equal(0, board.Controls.GetChildIndex(chips[5]));
+                ChipMenu(w, chips[5], "sentToBackToolStripMenuItem");
+                Assert.Equal(board.Controls.Count - 1, board.Controls.GetChildIndex(chips[5]));
+
+                Colour(chips[2], 1, 2, 3);
+                chips[2].RgbColor.ItemKey = "k";
+                chips[2].Size = new Size(70, 80);
+                ChipMenu(w, chips[2], "duplicateColorChipToolStripMenuItem");
+                ucColorItem copy = (ucColorItem)board.Controls[0];
+                Assert.Equal(17, Chips(w).Length);
+                Assert.Equal(new Point(chips[2].Left + 10, chips[2].Top + 10), copy.Location);
+                Assert.Equal(new Size(70, 80), copy.Size);
+                Assert.Equal(Color.FromArgb(1, 2, 3).ToArgb(), copy.BackColor.ToArgb());
+                Assert.Equal("k", copy.RgbColor.ItemKey);
+                Assert.NotSame(chips[2].RgbColor, copy.RgbColor);
+
+                ChipMenu(w, chips[2], "deleteToolStripMenuItem");
+                Assert.DoesNotContain(chips[2], Chips(w));
+                Assert.Equal(16, Chips(w).Length);
+            }
+        }
+
+        [Fact]
+        public void ChipCopyItemsPutEachOfTheSixteenFormatsOnTheClipboard()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                ucColorItem chip = Chips(w)[0];
+                Colour(chip, 10, 200, 77);
+                chip.RgbColor.ItemKey = "k";
+                chip.RgbColor.ItemDescription = "d";
+                var expected = new[]
+                {
+                    new[] { "copyRGBToolStripMenuItem", "10,200,77" },
+                    new[] { "copyHexValueForRGBToolStripMenuItem", "0AC84D" },
+                    new[] { "copyWebsafeRGBToolStripMenuItem", "0,204,102" },
+                    new[] { "copyHEXValueForWebSafeRGBToolStripMenuItem", "00CC66" },
+                    new[] { "copyRGBToClipboardToolStripMenuItem", "10,200,77" },
+                    new[] { "copyKeyRGBToClipboardToolStripMenuItem", "k,10,200,77" },
+                    new[] { "copyDescriptionRGBToClipboardToolStripMenuItem", "d,10,200,77" },
+                    new[] { "copyKeyDescriptionRGBToClipboardToolStripMenuItem", "k,d,10,200,77" },
+                    new[] { "copyRGBHexValueToClipboardToolStripMenuItem", "0AC84D" },
+                    new[] { "copyRGBKeyHexValueToClipboardToolStripMenuItem", "k,0AC84D" },
+                    new[] { "copyRGBDescriptionHexValueToClipboardToolStripMenuItem", "d,0AC84D" },
+                    new[] { "copyRGBKeyDescriptionHexValueToClipboardToolStripMenuItem", "k,d,0AC84D" },
+                    new[] { "webSafeCopyRGBToClipboardToolStripMenuItem", "0,204,102" },
+                    new[] { "webSafeCopyKeyRGBToClipboardToolStripMenuItem", "k,0,204,102" },
+                    new[] { "webSafeCopyDescriptionRGBToClipboardToolStripMenuItem", "d,0,204,102" },
+                    new[] { "webSafeCopyKeyDescriptionRGBToClipboardToolStripMenuItem", "k,d,0,204,102" },
+                    new[] { "webSafeCopyRGBToClipboardAsStringToolStripMenuItem", "00CC66" },
+                    new[] { "webSafeCopyKeyRGBToClipboardStringToolStripMenuItem", "k,00CC66" },
+                    new[] { "webSafeCopyDescriptionRGBToClipboardAsStringToolStripMenuItem", "d,00CC66" },
+                    new[] { "webSafeCopyKeyDescriptionRGBToClipboardStringToolStripMenuItem", "k,d,00CC66" },
+                };
+                foreach (string[] item in expected)
+                {
+                    Clipboard.SetText("-");
+                    ChipMenu(w, chip, item[0]);
+                    Assert.Equal(item[0] + " " + item[1], item[0] + " " + UI.ClipboardText());
+                }
+            }
+        }
+
+        [Fact]
+        public void CopyingAChipWithoutColourSaysSoAndLeavesTheClipboard()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                ucColorItem chip = Chips(w)[0];
+                chip.RgbColor = null;
+                Clipboard.SetText("-");
+                string[] message = UI.AnswerMessage("OK");
+                ChipMenu(w, chip, "copyRGBToolStripMenuItem");
+                Assert.Equal("There is no color information to export!", message[0]);
+                Assert.Equal("-", UI.ClipboardText());
+            }
+        }
+
+        [Fact]
+        public void BoardMenuAddsArrangesDeletesAllResetsBackgroundAndTogglesNextChip()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                Panel board = UI.Get<Panel>(w.Form, "pnlColors");
+                ContextMenuStrip menu = UI.Get<ContextMenuStrip>(w.Form, "ctxColorsPanelMenu");
+                Cursor.Position = board.PointToScreen(new Point(200, 220));
+                OpenMenu(board);
+                UI.Click(w.Form, "addNewColorChipToolStripMenuItem");
+                menu.Close();
+                ucColorItem added = Chips(w).Last();
+                Assert.Equal(17, Chips(w).Length);
+                Assert.Equal(new Point(200, 220), added.Location);
+                Assert.Equal(Color.White.ToArgb(), added.BackColor.ToArgb());
+
+                Chips(w)[3].Location = new Point(300, 300);
+                UI.Click(w.Form, "arrangeChipsToolStripMenuItem");
+                Assert.Equal(new Point(205, 10), Chips(w)[3].Location);
+                Assert.Equal(new Point(10, 75), Chips(w)[6].Location);
+                Assert.Equal(new Point(270, 140), added.Location);
+
+                board.BackColor = Color.Red;
+                UI.Click(w.Form, "defaultBackgroundToolStripMenuItem");
+                Assert.Equal(Color.FromArgb(236, 255, 237).ToArgb(), board.BackColor.ToArgb());
+
+                ucColorItem[] chips = Chips(w);
+                ToolStripMenuItem next = UI.Get<ToolStripMenuItem>(w.Form, "afterSelectionGoToNextColorChipToolStripMenuItem");
+                UI.Click(w.Form, "afterSelectionGoToNextColorChipToolStripMenuItem");
+                Assert.True(next.Checked);
+                UI.Raise(chips[0], "OnClick", EventArgs.Empty);
+                UI.Type(UI.Get<NumericUpDown>(w.Form, "txtRGBPickerR"), "50");
+                UI.Type(UI.Get<NumericUpDown>(w.Form, "txtRGBPickerG"), "60");
+                Assert.Equal(Color.FromArgb(50, 0, 0).ToArgb(), chips[0].BackColor.ToArgb());
+                Assert.Equal(Color.FromArgb(50, 60, 0).ToArgb(), chips[1].BackColor.ToArgb());
+                UI.Click(w.Form, "afterSelectionGoToNextColorChipToolStripMenuItem");
+                Assert.False(next.Checked);
+                UI.Type(UI.Get<NumericUpDown>(w.Form, "txtRGBPickerB"), "70");
+                UI.Type(UI.Get<NumericUpDown>(w.Form, "txtRGBPickerR"), "80");
+                Assert.Equal(Color.FromArgb(80, 60, 70).ToArgb(), chips[2].BackColor.ToArgb());
+
+                UI.AnswerMessage("No");
+                UI.Click(w.Form, "deleteAllColorChipsToolStripMenuItem");
+                Assert.Equal(17, Chips(w).Length);
+                UI.AnswerMessage("Yes");
+                UI.Click(w.Form, "deleteAllColorChipsToolStripMenuItem");
+                Assert.Empty(Chips(w));
+                Assert.Contains(UI.Get<ucDraggable>(w.Form, "pnlColorChipProperties"), board.Controls.Cast<Control>());
+            }
+        }
+
+        [Fact]
+        public void PropertiesPanelCopiesResizesGoesToTheCornerClosesAndMoves()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                Panel board = UI.Get<Panel>(w.Form, "pnlColors");
+                ucDraggable panel = UI.Get<ucDraggable>(w.Form, "pnlColorChipProperties");
+                Colour(Chips(w)[0], 10, 200, 77);
+                UI.Raise(Chips(w)[0], "OnClick", EventArgs.Empty);
+                string lines = string.Join("", Values.Select(v => v + Environment.NewLine));
+                Point corner = new Point(board.Width - 130 - (board.VerticalScroll.Visible ? 19 : 2), 2);
+
+                foreach (string[] items in new[] { new[] { "btnCopy", "btnNormalSize", "btnPositionWindow", "button1" },
+                    new[] { "colorChipPropertiesCopyAllToolStripMenuItem", "colorChipPropetiesNormalSizeToolStripMenuItem",
+                            "colorChipPropertiesGoToRightCornerToolStripMenuItem", "closeColorChipPropertiesWindowToolStripMenuItem" } })
+                {
+                    object owner = items[0] == "btnCopy" ? (object)panel : w.Form;
+                    Clipboard.SetText("-");
+                    UI.Click(owner, items[0]);
+                    Assert.Equal(lines, UI.ClipboardText());
+                    panel.Bounds = new Rectangle(0, 0, 200, 50);
+                    UI.Click(owner, items[1]);
+                    Assert.Equal(new Size(130, 126), panel.Size);
+                    UI.Click(owner, items[2]);
+                    Assert.Equal(corner, panel.Location);
+                    UI.Click(owner, items[3]);
+                    Assert.False(panel.Visible);
+                    UI.Click(w.Form, "showColorChipPropertiesWindowToolStripMenuItem");
+                    Assert.True(panel.Visible);
+                }
+                UI.Click(w.Form, "colorChipPropertiesWindowToolStripMenuItem");
+                Assert.False(panel.Visible);
+                UI.Click(w.Form, "colorChipPropertiesWindowToolStripMenuItem");
+                Assert.True(panel.Visible);
+
+                Drag(panel, new Point(10, 10), new Point(30, 15));
+                Assert.Equal(new Point(corner.X + 20, corner.Y + 5), panel.Location);
+                Drag(UI.Get<PictureBox>(panel, "pictureBox1"), new Point(5, 5), new Point(-200, 25));
+                Assert.Equal(new Size(35, 146), panel.Size);
+            }
+        }
+
+        [Fact]
+        public void ChipsMoveByDragResizeByTheGripNotBelow35AndNudgeWithWasd()
+        {
+            using (MainWindow w = new MainWindow())
+            {
+                ucColorItem chip = Chips(w)[0];
+                Point start = chip.Location;
+                Drag(chip, new Point(10, 10), new Point(14, 17));
+                Assert.Equal(new Point(start.X + 4, start.Y + 7), chip.Location);
+                UI.Raise(chip, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 40, 40, 0));
+                Assert.Equal(new Point(start.X + 4, start.Y + 7), chip.Location);
+
+                PictureBox grip = UI.Get<PictureBox>(chip, "pictureBox1");
+                Drag(grip, new Point(5, 5), new Point(45, 25));
+                Assert.Equal(new Size(100, 80), chip.Size);
+                Drag(grip, new Point(5, 5), new Point(-200, 5));
+                Assert.Equal(new Size(35, 80), chip.Size);
+
+                foreach (Keys key in new[] { Keys.D, Keys.D, Keys.A, Keys.S, Keys.S, Keys.W, Keys.S, Keys.X })
+                    UI.Raise(chip, "OnKeyDown", new KeyEventArgs(key));
+                Assert.Equal(new Point(start.X + 5, start.Y + 9), chip.Location);
+            }
+        }
+
+        private static ucColorItem[] Chips(MainWindow w)
+        {
+            return UI.Get<Panel>(w.Form, "pnlColors").Controls.OfType<ucColorItem>().ToArray();
+        }
+
+        private static void Colour(ucColorItem chip, int r, int g, int b)
+        {
+            chip.RgbColor.R = r;
+            chip.RgbColor.G = g;
+            chip.RgbColor.B = b;
+            chip.RenderItem();
+        }
+
+        private static string[] PanelValues(MainWindow w)
+        {
+            ucDraggable panel = UI.Get<ucDraggable>(w.Form, "pnlColorChipProperties");
+            return new[] { panel.rgb, panel.rgbHex, panel.webSafe, panel.webSafeHex };
+        }
+
+        /// <summary>
+        /// Opens the chip's context menu as a right-click does, presses the item and closes the
+        /// menu.
+        /// </summary>
+        private static void ChipMenu(MainWindow w, Control chip, string item)
+        {
+            OpenMenu(chip);
+            UI.Click(w.Form, item);
+            chip.ContextMenuStrip.Close();
+        }
+
+        /// <summary>
+        /// Sends the control WM_CONTEXTMENU, which a right-click turns into: its context menu
+        /// opens with the control as its SourceControl.
+        /// </summary>
+        private static void OpenMenu(Control control)
+        {
+            object[] message = { Message.Create(control.Handle, 0x7B, control.Handle, new IntPtr(-1)) };
+            typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, message);
+        }
+
+        /// <summary>
+        /// Double-clicks the chip and answers frmEditColorChip with a key, a description and an
+        /// answer; returns the key and description the dialog showed.
+        /// </summary>
+        private static string[] Edit(ucColorItem chip, string key, string description, Action<Form> answer)
+        {
+            string[] shown = new string[2];
+            UI.OnDialog("frmEditColorChip", f =>
+            {
+                shown[0] = UI.Get<TextBox>(f, "txtColorItemKey").Text;
+                shown[1] = UI.Get<TextBox>(f, "txtColorItemDescription").Text;
+                UI.Get<TextBox>(f, "txtColorItemKey").Text = key;
+                UI.Get<TextBox>(f, "txtColorItemDescription").Text = description;
+                answer(f);
+            });
+            UI.Raise(chip, "OnDoubleClick", EventArgs.Empty);
+            return shown;
+        }
+
+        /// <summary>
+        /// Presses the left button at from, moves to to and releases there. It first lets Mono
+        /// take in the X server's notices of earlier moves and resizes: Mono applies them to the
+        /// control when they arrive, and the grip's outline window waits for X events.
+        /// </summary>
+        private static void Drag(Control control, Point from, Point to)
+        {
+            UI.Pump(100);
+            UI.Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
+            UI.Raise(control, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
+            UI.Raise(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
+        }
+    }
+}
