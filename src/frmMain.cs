@@ -730,18 +730,29 @@ namespace MyVerticalColorPicker
 
                 //
                 // Change the selected component visual aspects, to notify the 
-                // user that this component is selected and not the previous
+                // user that this component is selected and not the previous.
+                // Under Mono a new BorderStyle gives a chip a new window, which
+                // drops the keyboard focus the click gave it (W A S D) and, as a
+                // right-click raises Click before it sends the chip WM_CONTEXTMENU,
+                // would lose that message to the board, whose menu would open. So
+                // the borders change after it, and the chip takes the focus back.
                 //
-                if (_selectedColorItem != null)
+                ucColorItem previous = _selectedColorItem;
+                ucColorItem selected = (ucColorItem)sender;
+                BeginInvoke((MethodInvoker)delegate
                 {
-                    _selectedColorItem.BorderStyle = BorderStyle.Fixed3D;
-                }
+                    if (previous != null)
+                    {
+                        previous.BorderStyle = BorderStyle.Fixed3D;
+                    }
+                    selected.BorderStyle = BorderStyle.FixedSingle;
+                    selected.Focus();
+                });
 
                 //
                 // Set this component as the selected component
                 //
-                _selectedColorItem = (ucColorItem)sender;
-                _selectedColorItem.BorderStyle = BorderStyle.FixedSingle;
+                _selectedColorItem = selected;
 
                 pnlColors_Scroll(null, null);
             }
