@@ -23,13 +23,14 @@ namespace Tests
             {
                 ucColorItem[] chips = Chips(w);
                 Colour(chips[1], 10, 200, 77);
-                UI.Raise(chips[0], "OnClick", EventArgs.Empty);
-                UI.Raise(chips[1], "OnClick", EventArgs.Empty);
+                Click(chips[0], Left);
+                Click(chips[1], Left);
+                UI.Pump(100);
                 Assert.Equal(BorderStyle.FixedSingle, chips[1].BorderStyle);
                 Assert.All(chips.Where(c => c != chips[1]), c => Assert.Equal(BorderStyle.Fixed3D, c.BorderStyle));
                 Assert.Equal(Values, PanelValues(w));
 
-                UI.Raise(UI.Get<Panel>(w.Form, "pnlColors"), "OnClick", EventArgs.Empty);
+                Click(UI.Get<Panel>(w.Form, "pnlColors"), Left);
                 Assert.Equal(new[] { "", "", "", "" }, PanelValues(w));
             }
         }
@@ -146,7 +147,7 @@ namespace Tests
                 Panel board = UI.Get<Panel>(w.Form, "pnlColors");
                 ContextMenuStrip menu = UI.Get<ContextMenuStrip>(w.Form, "ctxColorsPanelMenu");
                 Cursor.Position = board.PointToScreen(new Point(200, 220));
-                OpenMenu(board);
+                Click(board, Right);
                 UI.Click(w.Form, "addNewColorChipToolStripMenuItem");
                 menu.Close();
                 ucColorItem added = Chips(w).Last();
@@ -168,7 +169,7 @@ namespace Tests
                 ToolStripMenuItem next = UI.Get<ToolStripMenuItem>(w.Form, "afterSelectionGoToNextColorChipToolStripMenuItem");
                 UI.Click(w.Form, "afterSelectionGoToNextColorChipToolStripMenuItem");
                 Assert.True(next.Checked);
-                UI.Raise(chips[0], "OnClick", EventArgs.Empty);
+                Click(chips[0], Left);
                 UI.Type(UI.Get<NumericUpDown>(w.Form, "txtRGBPickerR"), "50");
                 UI.Type(UI.Get<NumericUpDown>(w.Form, "txtRGBPickerG"), "60");
                 Assert.Equal(Color.FromArgb(50, 0, 0).ToArgb(), chips[0].BackColor.ToArgb());
@@ -197,7 +198,7 @@ namespace Tests
                 Panel board = UI.Get<Panel>(w.Form, "pnlColors");
                 ucDraggable panel = UI.Get<ucDraggable>(w.Form, "pnlColorChipProperties");
                 Colour(Chips(w)[0], 10, 200, 77);
-                UI.Raise(Chips(w)[0], "OnClick", EventArgs.Empty);
+                Click(Chips(w)[0], Left);
                 string lines = string.Join("", Values.Select(v => v + Environment.NewLine));
                 Point corner = new Point(board.Width - 130 - (board.VerticalScroll.Visible ? 19 : 2), 2);
 
@@ -249,8 +250,11 @@ namespace Tests
                 Drag(grip, new Point(5, 5), new Point(-200, 5));
                 Assert.Equal(new Size(35, 80), chip.Size);
 
+                Click(chip, Left);
+                UI.Pump(100);
+                Assert.Same(chip, Focused(w.Form));
                 foreach (Keys key in new[] { Keys.D, Keys.D, Keys.A, Keys.S, Keys.S, Keys.W, Keys.S, Keys.X })
-                    UI.Raise(chip, "OnKeyDown", new KeyEventArgs(key));
+                    Send(chip, 0x100, (int)key, 1);
                 Assert.Equal(new Point(start.X + 5, start.Y + 9), chip.Location);
             }
         }
@@ -275,24 +279,38 @@ namespace Tests
         }
 
         /// <summary>
-        /// Opens the chip's context menu as a right-click does, presses the item and closes the
-        /// menu.
+        /// Right-clicks the chip, presses the item of the menu that opened and closes the menus.
         /// </summary>
         private static void ChipMenu(MainWindow w, Control chip, string item)
         {
-            OpenMenu(chip);
+            Click(chip, Right);
             UI.Click(w.Form, item);
-            chip.ContextMenuStrip.Close();
+            UI.Get<ContextMenuStrip>(w.Form, "ctxColorItems").Close();
+            UI.Get<ContextMenuStrip>(w.Form, "ctxColorsPanelMenu").Close();
         }
 
+        private static readonly int[] Left = { 0x201, 0x202, 1 }, Right = { 0x204, 0x205, 2 };
+
         /// <summary>
-        /// Sends the control WM_CONTEXTMENU, which a right-click turns into: its context menu
-        /// opens with the control as its SourceControl.
+        /// A button pressed and released on the control's window, as Mono hands them on: the
+        /// press focuses it, the release raises Click and, for the right button, then sends
+        /// WM_CONTEXTMENU, which opens a context menu.
         /// </summary>
-        private static void OpenMenu(Control control)
+        private static void Click(Control control, int[] button)
         {
-            object[] message = { Message.Create(control.Handle, 0x7B, control.Handle, new IntPtr(-1)) };
-            typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, message);
+            Send(control, button[0], button[2], 5 << 16 | 5);
+            Send(control, button[1], 0, 5 << 16 | 5);
+        }
+
+        private static void Send(Control control, int message, int wParam, int lParam)
+        {
+            typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(control, new object[] { Message.Create(control.Handle, message, new IntPtr(wParam), new IntPtr(lParam)) });
+        }
+
+        private static Control Focused(Control parent)
+        {
+            return parent.Focused ? parent : parent.Controls.Cast<Control>().Select(Focused).FirstOrDefault(c => c != null);
         }
 
         /// <summary>
