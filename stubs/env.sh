@@ -15,5 +15,9 @@ REQUEST_SERVER_PID=$!
 trap 'kill $REQUEST_SERVER_PID 2>/dev/null' EXIT
 export http_proxy=http://127.0.0.1:$REQUEST_PORT
 export MONO_IOMAP=all
+# Mono's X input method (XIM) is not safe with the magnifier's second UI thread: now and then
+# the process died in native code while the main thread created windows. Plain key input is
+# all the program needs.
+export MONO_WINFORMS_XIM_STYLE=disabled
 export PATH=$ROOT/stubs/bin:$PATH
 export LD_LIBRARY_PATH=$ROOT/build/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}
