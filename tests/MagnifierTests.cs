@@ -39,6 +39,7 @@ namespace Tests
                 ucColorItem chip = UI.Get<Panel>(w.Form, "pnlColors").Controls.OfType<ucColorItem>().First();
                 typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(chip, new object[] { EventArgs.Empty });
+                UI.Pump(200);
 
                 UI.Click(w.Form, "btnMagnifier");
                 Form magnifier = UI.Get<Form>(UI.Get<object>(w.Form, "magnifierClassInfo"), "magnifierForm");
