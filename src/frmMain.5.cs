@@ -438,9 +438,11 @@ namespace MyVerticalColorPicker
 						if(item.Tag != null && item.Tag is AppColorPalette)
 						{
 							// Each palette is opened by file name under the palettes folder, one
-							// Notepad process per selected item.
+							// Notepad process per selected item. The path is quoted so that it
+							// reaches Notepad as one argument with its backslashes (Mono parses an
+							// unquoted one like a shell: it splits at spaces and drops backslashes).
 							string fullFilePath = System.IO.Path.Combine(AppCurrentContext.GetInstance().FolderColorPalettes, ((AppColorPalette)item.Tag).FileName);
-							System.Diagnostics.Process.Start("notepad.exe", fullFilePath);
+							System.Diagnostics.Process.Start("notepad.exe", "\"" + fullFilePath + "\"");
 						}
 					}
 				}
