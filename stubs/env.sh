@@ -15,5 +15,8 @@ REQUEST_SERVER_PID=$!
 trap 'kill $REQUEST_SERVER_PID 2>/dev/null' EXIT
 export http_proxy=http://127.0.0.1:$REQUEST_PORT
 export MONO_IOMAP=all
+# frmMain's magnifier runs a window on a second thread; Mono's X input-method code (XIM) is not
+# thread-safe and then crashes now and then (SIGSEGV) as windows are made: turn XIM off.
+export MONO_WINFORMS_XIM_STYLE=disabled
 export PATH=$ROOT/stubs/bin:$PATH
 export LD_LIBRARY_PATH=$ROOT/build/lib${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}
