@@ -101,11 +101,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// Answers the next save dialog with the given full file name.
+        /// Answers the next save dialog with the given full file name. Under Mono every common
+        /// dialog is a CommonDialog+DialogForm, whatever its title.
         /// </summary>
         public static void AnswerSave(string file)
         {
-            OnDialog("Save", dialog =>
+            OnDialog("DialogForm", dialog =>
             {
                 Find<ComboBox>(dialog, c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                 Press(dialog, "Save");
