@@ -64,8 +64,8 @@ namespace Tests
                 {
                     Clipboard.SetText("before");
                     UI.Click(w.Form, item[0]);
-                    // Mono reads its own X selection back through the server; a slow answer
-                    // reads as empty, so the read is tried again for a while.
+                    // In a slowed-down run Mono's clipboard read once came back empty, so
+                    // the read is tried again for a while.
                     string text = Clipboard.GetText();
                     for (int i = 0; i < 20 && (text == "" || text == "before"); i++, text = Clipboard.GetText())
                         UI.Pump(50);
