@@ -13,7 +13,7 @@ if [ -z "$DISPLAY" ]; then
     XVFB_PID=$!
     trap 'kill $REQUEST_SERVER_PID $XVFB_PID 2>/dev/null' EXIT
     export DISPLAY=:97
-    for i in $(seq 50); do [ -e /tmp/.X11-unix/X97 ] && break; sleep 0.2; done
+    for i in $(seq 50); do xdpyinfo >/dev/null 2>&1 && break; sleep 0.2; done
 fi
 set +e
 mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
