@@ -16,7 +16,7 @@ if [ -z "$DISPLAY" ]; then
     for i in $(seq 50); do xdpyinfo >/dev/null 2>&1 && break; sleep 0.2; done
 fi
 set +e
-mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
+timeout -k 10 1200 mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
     tests/bin/Debug/net48/Tests.dll -noappdomain -parallel none | tee build/tests.log
 status=${PIPESTATUS[0]}
 total=$(sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' build/tests.log)
