@@ -37,8 +37,7 @@ namespace Tests
             {
                 target.Show();
                 ucColorItem chip = UI.Get<Panel>(w.Form, "pnlColors").Controls.OfType<ucColorItem>().First();
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(chip, new object[] { EventArgs.Empty });
+                UI.Raise(chip, "OnClick", EventArgs.Empty);
                 UI.Pump(200);
 
                 UI.Click(w.Form, "btnMagnifier");

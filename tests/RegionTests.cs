@@ -17,19 +17,12 @@ namespace Tests
     /// </summary>
     public class RegionTests
     {
-        private const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        private static void Raise(Control control, string on, EventArgs e)
-        {
-            typeof(Control).GetMethod(on, Hidden).Invoke(control, new object[] { e });
-        }
-
         private static void Drag(frmMain form, int x1, int y1, int x2, int y2)
         {
             Panel board = UI.Get<Panel>(form, "pnlColors");
-            Raise(board, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
-            Raise(board, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x2, y2, 0));
-            Raise(board, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
+            UI.Raise(board, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+            UI.Raise(board, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x2, y2, 0));
+            UI.Raise(board, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
         }
 
         private static ucColorItem[] Chips(frmMain form)
@@ -177,7 +170,7 @@ namespace Tests
                 Assert.False(pad.Visible);
                 UI.Click(w.Form, "colorChipMovementWindowToolStripMenuItem");
                 Assert.True(pad.Visible);
-                Raise(pad, "OnKeyUp", new KeyEventArgs(Keys.Escape));
+                UI.Raise(pad, "OnKeyUp", new KeyEventArgs(Keys.Escape));
                 Assert.True(pad.IsDisposed);
             }
         }

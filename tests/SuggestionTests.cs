@@ -21,11 +21,6 @@ namespace Tests
     {
         private static readonly string Store = Environment.GetEnvironmentVariable("REQUEST_STORE");
 
-        private static void Raise(Control control, string on, EventArgs e)
-        {
-            typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
-        }
-
         /// <summary>
         /// Opens the form with btnSuggest, lets fill set its fields, presses Send, answers every
         /// message with OK and, once the request's thread has ended, closes the form with Escape.
@@ -50,7 +45,7 @@ namespace Tests
                     else if (sent && (request == null || !request.IsAlive))
                     {
                         answer.Dispose();
-                        Raise(form, "OnKeyUp", new KeyEventArgs(Keys.Escape));
+                        UI.Raise(form, "OnKeyUp", new KeyEventArgs(Keys.Escape));
                     }
                 };
                 answer.Start();
@@ -89,7 +84,7 @@ namespace Tests
                 Assert.Equal(new[] { "Request/Suggestion received and stored." }, Suggest(w.Form, form =>
                 {
                     Fill(form, "More greens & blues = 100%");
-                    Raise(UI.Get<TextBoxBase>(form, "txtRequests"), "OnKeyUp", new KeyEventArgs(Keys.D0));
+                    UI.Raise(UI.Get<TextBoxBase>(form, "txtRequests"), "OnKeyUp", new KeyEventArgs(Keys.D0));
                     counter = UI.Get<Label>(form, "lblCharsLeft").Text;
                 }));
                 Assert.Equal("Chars left: 11974", counter);
