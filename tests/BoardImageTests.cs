@@ -20,7 +20,7 @@ namespace Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                ucColorItem[] chips = Palettes.Chips(w);
+                ucColorItem[] chips = UI.Chips(w.Form);
                 Palettes.Colour(chips[7], 200, 10, 20);
                 chips[15].Location = new Point(400, 330);
                 string png = Palettes.Temp(".png"), bmp = Palettes.Temp(".BMP");

@@ -21,7 +21,7 @@ namespace Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                ucColorItem[] chips = Chips(w);
+                ucColorItem[] chips = UI.Chips(w.Form);
                 Colour(chips[1], 10, 200, 77);
                 Click(chips[0], Left);
                 Click(chips[1], Left);
@@ -40,7 +40,7 @@ namespace Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                ucColorItem chip = Chips(w)[0];
+                ucColorItem chip = UI.Chips(w.Form)[0];
                 Edit(chip, "k1", "d1", f => UI.Click(f, "btnOK"));
                 Assert.Equal("k1", chip.RgbColor.ItemKey);
                 Assert.Equal("d1", chip.RgbColor.ItemDescription);
@@ -59,7 +59,7 @@ namespace Tests
             using (MainWindow w = new MainWindow())
             {
                 Panel board = UI.Get<Panel>(w.Form, "pnlColors");
-                ucColorItem[] chips = Chips(w);
+                ucColorItem[] chips = UI.Chips(w.Form);
                 ChipMenu(w, chips[5], "bringToFrontToolStripMenuItem");
                 Assert.Equal(0, board.Controls.GetChildIndex(chips[5]));
                 ChipMenu(w, chips[5], "sentToBackToolStripMenuItem");
@@ -70,7 +70,7 @@ namespace Tests
                 chips[2].Size = new Size(70, 80);
                 ChipMenu(w, chips[2], "duplicateColorChipToolStripMenuItem");
                 ucColorItem copy = (ucColorItem)board.Controls[0];
-                Assert.Equal(17, Chips(w).Length);
+                Assert.Equal(17, UI.Chips(w.Form).Length);
                 Assert.Equal(new Point(chips[2].Left + 10, chips[2].Top + 10), copy.Location);
                 Assert.Equal(new Size(70, 80), copy.Size);
                 Assert.Equal(Color.FromArgb(1, 2, 3).ToArgb(), copy.BackColor.ToArgb());
@@ -78,8 +78,8 @@ namespace Tests
                 Assert.NotSame(chips[2].RgbColor, copy.RgbColor);
 
                 ChipMenu(w, chips[2], "deleteToolStripMenuItem");
-                Assert.DoesNotContain(chips[2], Chips(w));
-                Assert.Equal(16, Chips(w).Length);
+                Assert.DoesNotContain(chips[2], UI.Chips(w.Form));
+                Assert.Equal(16, UI.Chips(w.Form).Length);
             }
         }
 
@@ -88,7 +88,7 @@ namespace Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                ucColorItem chip = Chips(w)[0];
+                ucColorItem chip = UI.Chips(w.Form)[0];
                 Colour(chip, 10, 200, 77);
                 chip.RgbColor.ItemKey = "k";
                 chip.RgbColor.ItemDescription = "d";
@@ -129,7 +129,7 @@ namespace Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                ucColorItem chip = Chips(w)[0];
+                ucColorItem chip = UI.Chips(w.Form)[0];
                 chip.RgbColor = null;
                 Clipboard.SetText("-");
                 string[] message = UI.AnswerMessage("OK");
@@ -150,22 +150,22 @@ namespace Tests
                 Click(board, Right);
                 UI.Click(w.Form, "addNewColorChipToolStripMenuItem");
                 menu.Close();
-                ucColorItem added = Chips(w).Last();
-                Assert.Equal(17, Chips(w).Length);
+                ucColorItem added = UI.Chips(w.Form).Last();
+                Assert.Equal(17, UI.Chips(w.Form).Length);
                 Assert.Equal(new Point(200, 220), added.Location);
                 Assert.Equal(Color.White.ToArgb(), added.BackColor.ToArgb());
 
-                Chips(w)[3].Location = new Point(300, 300);
+                UI.Chips(w.Form)[3].Location = new Point(300, 300);
                 UI.Click(w.Form, "arrangeChipsToolStripMenuItem");
-                Assert.Equal(new Point(205, 10), Chips(w)[3].Location);
-                Assert.Equal(new Point(10, 75), Chips(w)[6].Location);
+                Assert.Equal(new Point(205, 10), UI.Chips(w.Form)[3].Location);
+                Assert.Equal(new Point(10, 75), UI.Chips(w.Form)[6].Location);
                 Assert.Equal(new Point(270, 140), added.Location);
 
                 board.BackColor = Color.Red;
                 UI.Click(w.Form, "defaultBackgroundToolStripMenuItem");
                 Assert.Equal(Color.FromArgb(236, 255, 237).ToArgb(), board.BackColor.ToArgb());
 
-                ucColorItem[] chips = Chips(w);
+                ucColorItem[] chips = UI.Chips(w.Form);
                 ToolStripMenuItem next = UI.Get<ToolStripMenuItem>(w.Form, "afterSelectionGoToNextColorChipToolStripMenuItem");
                 UI.Click(w.Form, "afterSelectionGoToNextColorChipToolStripMenuItem");
                 Assert.True(next.Checked);
@@ -182,10 +182,10 @@ namespace Tests
 
                 UI.AnswerMessage("No");
                 UI.Click(w.Form, "deleteAllColorChipsToolStripMenuItem");
-                Assert.Equal(17, Chips(w).Length);
+                Assert.Equal(17, UI.Chips(w.Form).Length);
                 UI.AnswerMessage("Yes");
                 UI.Click(w.Form, "deleteAllColorChipsToolStripMenuItem");
-                Assert.Empty(Chips(w));
+                Assert.Empty(UI.Chips(w.Form));
                 Assert.Contains(UI.Get<ucDraggable>(w.Form, "pnlColorChipProperties"), board.Controls.Cast<Control>());
             }
         }
@@ -197,8 +197,8 @@ namespace Tests
             {
                 Panel board = UI.Get<Panel>(w.Form, "pnlColors");
                 ucDraggable panel = UI.Get<ucDraggable>(w.Form, "pnlColorChipProperties");
-                Colour(Chips(w)[0], 10, 200, 77);
-                Click(Chips(w)[0], Left);
+                Colour(UI.Chips(w.Form)[0], 10, 200, 77);
+                Click(UI.Chips(w.Form)[0], Left);
                 string lines = string.Join("", Values.Select(v => v + Environment.NewLine));
                 Point corner = new Point(board.Width - 130 - (board.VerticalScroll.Visible ? 19 : 2), 2);
 
@@ -237,7 +237,7 @@ namespace Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                ucColorItem chip = Chips(w)[0];
+                ucColorItem chip = UI.Chips(w.Form)[0];
                 Point start = chip.Location;
                 Drag(chip, new Point(10, 10), new Point(14, 17));
                 Assert.Equal(new Point(start.X + 4, start.Y + 7), chip.Location);
@@ -257,11 +257,6 @@ namespace Tests
                     Send(chip, 0x100, (int)key, 1);
                 Assert.Equal(new Point(start.X + 5, start.Y + 9), chip.Location);
             }
-        }
-
-        private static ucColorItem[] Chips(MainWindow w)
-        {
-            return UI.Get<Panel>(w.Form, "pnlColors").Controls.OfType<ucColorItem>().ToArray();
         }
 
         private static void Colour(ucColorItem chip, int r, int g, int b)

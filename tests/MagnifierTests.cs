@@ -36,7 +36,7 @@ namespace Tests
                 Bounds = new Rectangle(1100, 40, 120, 120), BackColor = green, ShowInTaskbar = false })
             {
                 target.Show();
-                ucColorItem chip = UI.Get<Panel>(w.Form, "pnlColors").Controls.OfType<ucColorItem>().First();
+                ucColorItem chip = UI.Chips(w.Form)[0];
                 UI.Raise(chip, "OnClick", EventArgs.Empty);
                 UI.Pump(200);
 

@@ -23,8 +23,7 @@ namespace Tests
             string[] message = UI.AnswerMessage("OK");
             using (MainWindow w = new MainWindow(false))
             {
-                Panel board = UI.Get<Panel>(w.Form, "pnlColors");
-                ucColorItem[] chips = board.Controls.OfType<ucColorItem>().ToArray();
+                ucColorItem[] chips = UI.Chips(w.Form);
                 Assert.Equal(16, chips.Length);
                 Assert.All(chips, c => Assert.Equal(System.Drawing.Color.White.ToArgb(), c.BackColor.ToArgb()));
                 Assert.Equal("My Vertical Color Picker - Palette Name: ", w.Form.Text);

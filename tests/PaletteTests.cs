@@ -21,7 +21,7 @@ namespace Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                Palettes.Colour(Palettes.Chips(w)[0], 12, 34, 200, "k", "d");
+                Palettes.Colour(UI.Chips(w.Form)[0], 12, 34, 200, "k", "d");
                 string file = Palettes.Temp(".txt");
                 foreach (string[] item in new[] {
                     new[] { "exportPaletteAsRGBonePerLineToolStripMenuItem", "12,34,200" },
@@ -47,7 +47,7 @@ namespace Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                Palettes.Colour(Palettes.Chips(w)[0], 12, 34, 200, "k", "d");
+                Palettes.Colour(UI.Chips(w.Form)[0], 12, 34, 200, "k", "d");
                 foreach (string[] item in new[] {
                     new[] { "copyPaletteAsRGBToClipboardonePerLineToolStripMenuItem", "12,34,200" },
                     new[] { "copyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem", "k,12,34,200" },
@@ -79,7 +79,7 @@ namespace Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                ucColorItem[] chips = Palettes.Chips(w);
+                ucColorItem[] chips = UI.Chips(w.Form);
                 Palettes.Colour(chips[0], 12, 34, 200, "k", "d");
                 UI.AnswerName("Mine");
                 UI.Click(w.Form, "btnSave");
@@ -113,7 +113,7 @@ namespace Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                ucColorItem chip = Palettes.Chips(w)[0];
+                ucColorItem chip = UI.Chips(w.Form)[0];
                 UI.AnswerName("First");
                 UI.Click(w.Form, "btnSave");
                 string first = Directory.GetFiles(UI.PaletteFolder).Single();
@@ -146,19 +146,19 @@ namespace Tests
         {
             using (MainWindow w = new MainWindow())
             {
-                ucColorItem[] chips = Palettes.Chips(w);
+                ucColorItem[] chips = UI.Chips(w.Form);
                 Point[] places = chips.Select(c => c.Location).ToArray();
                 Palettes.Colour(chips[0], 200, 0, 0);
                 UI.Get<Panel>(w.Form, "pnlColors").Controls.Remove(chips[15]);
 
                 UI.OnDialog("frmNewPalette", d => UI.Click(d, "btnCancel"));
                 UI.Click(w.Form, "btnNewPalette");
-                Assert.Equal(15, Palettes.Chips(w).Length);
-                Assert.Equal(Color.FromArgb(200, 0, 0), Palettes.Chips(w)[0].BackColor);
+                Assert.Equal(15, UI.Chips(w.Form).Length);
+                Assert.Equal(Color.FromArgb(200, 0, 0), UI.Chips(w.Form)[0].BackColor);
 
                 UI.AnswerName("Fresh");
                 UI.Click(w.Form, "btnNewPalette");
-                chips = Palettes.Chips(w);
+                chips = UI.Chips(w.Form);
                 Assert.Equal(16, chips.Length);
                 Assert.All(chips, c => Assert.Equal(Color.White.ToArgb(), c.BackColor.ToArgb()));
                 Assert.Equal(places, chips.Select(c => c.Location));
@@ -178,7 +178,7 @@ namespace Tests
                 ListView list = Palettes.List(w);
                 list.Items[0].Selected = true;
                 UI.Call(list, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
-                ucColorItem[] chips = Palettes.Chips(w);
+                ucColorItem[] chips = UI.Chips(w.Form);
                 Assert.Equal(new[] { Color.FromArgb(1, 2, 3), Color.FromArgb(250, 128, 0) }, chips.Select(c => c.BackColor));
                 Assert.Equal(new[] { new Rectangle(100, 120, 50, 70), new Rectangle(20, 300, 90, 40) }, chips.Select(c => c.Bounds));
                 Assert.Equal(new[] { "one/first", "two/second" }, chips.Select(c => c.RgbColor.ItemKey + "/" + c.RgbColor.ItemDescription));
@@ -285,11 +285,6 @@ namespace Tests
     /// </summary>
     internal static class Palettes
     {
-        public static ucColorItem[] Chips(MainWindow w)
-        {
-            return UI.Get<Panel>(w.Form, "pnlColors").Controls.OfType<ucColorItem>().ToArray();
-        }
-
         public static void Colour(ucColorItem chip, int r, int g, int b, string key = "", string description = "")
         {
             chip.RgbColor.R = r;

@@ -22,7 +22,7 @@ namespace Tests
             {
                 try
                 {
-                    ucColorItem chip = FirstChip(w);
+                    ucColorItem chip = UI.Chips(w.Form)[0];
                     UI.Raise(chip, "OnClick", EventArgs.Empty);
                     UI.Click(w.Form, "btnActivatePicker");
                     frmHorizontalColorPicker hue = w.Form.ColorPicker;
@@ -71,7 +71,7 @@ namespace Tests
             {
                 try
                 {
-                    ucColorItem chip = FirstChip(w);
+                    ucColorItem chip = UI.Chips(w.Form)[0];
                     UI.Raise(chip, "OnClick", EventArgs.Empty);
                     UI.Click(w.Form, "btnActivateRGBPicker");
                     frmHorizontalRGBColorPicker rgb = w.Form.ColorPickerRGB;
@@ -111,7 +111,7 @@ namespace Tests
             {
                 try
                 {
-                    ucColorItem chip = FirstChip(w);
+                    ucColorItem chip = UI.Chips(w.Form)[0];
                     UI.Raise(chip, "OnClick", EventArgs.Empty);
                     UI.Click(w.Form, "btnActivatePicker");
                     UI.Click(w.Form, "btnActivateRGBPicker");
@@ -149,11 +149,6 @@ namespace Tests
                 UI.Click(w.Form, "btnCopyHuePicker");
                 Assert.Equal("4, 5, 6", UI.ClipboardText());
             }
-        }
-
-        private static ucColorItem FirstChip(MainWindow w)
-        {
-            return UI.Get<Panel>(w.Form, "pnlColors").Controls.OfType<ucColorItem>().First();
         }
 
         /// <summary>

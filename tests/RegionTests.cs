@@ -25,14 +25,9 @@ namespace Tests
             UI.Raise(board, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
         }
 
-        private static ucColorItem[] Chips(frmMain form)
-        {
-            return UI.Get<Panel>(form, "pnlColors").Controls.OfType<ucColorItem>().ToArray();
-        }
-
         private static ucColorItem Chip(frmMain form, int x, int y)
         {
-            return Chips(form).Single(c => c.Location == new Point(x, y));
+            return UI.Chips(form).Single(c => c.Location == new Point(x, y));
         }
 
         /// <summary>
@@ -70,7 +65,7 @@ namespace Tests
             using (MainWindow w = new MainWindow())
             {
                 Act(w.Form, "btnExit", 5, 5, 130, 30);
-                Assert.Equal(16, Chips(w.Form).Length);
+                Assert.Equal(16, UI.Chips(w.Form).Length);
 
                 UI.OnDialog("frmEditColorChip", d =>
                 {
@@ -84,8 +79,8 @@ namespace Tests
 
                 // (10,10) lies mostly inside but its corner is outside; only a corner of (75,75) is.
                 Act(w.Form, "btnRemovePoints", 12, 12, 80, 80);
-                Assert.Equal(15, Chips(w.Form).Length);
-                Assert.DoesNotContain(Chips(w.Form), c => c.Location == new Point(75, 75));
+                Assert.Equal(15, UI.Chips(w.Form).Length);
+                Assert.DoesNotContain(UI.Chips(w.Form), c => c.Location == new Point(75, 75));
             }
         }
 
@@ -97,7 +92,7 @@ namespace Tests
                 UI.Click(w.Form, "btnSelectRegionToAddChip");
                 Drag(w.Form, 100, 220, 220, 300);
                 ucColorItem added = Chip(w.Form, 100, 220);
-                Assert.Equal(17, Chips(w.Form).Length);
+                Assert.Equal(17, UI.Chips(w.Form).Length);
                 Assert.Equal(new Size(120, 80), added.Size);
                 Assert.Equal(Color.White.ToArgb(), added.BackColor.ToArgb());
             }
@@ -113,13 +108,13 @@ namespace Tests
                 Drag(w.Form, 5, 5, 130, 30);
                 UI.Pump(50);
                 Assert.Equal("Are you sure you want to delete the selected color chips?", asked[0]);
-                Assert.Equal(16, Chips(w.Form).Length);
+                Assert.Equal(16, UI.Chips(w.Form).Length);
 
                 UI.Click(w.Form, "btnSelectToDeletePoints");
                 UI.AnswerMessage("Yes");
                 Drag(w.Form, 5, 5, 130, 30);
-                Assert.Equal(14, Chips(w.Form).Length);
-                Assert.DoesNotContain(Chips(w.Form), c => c.Top == 10 && c.Left < 130);
+                Assert.Equal(14, UI.Chips(w.Form).Length);
+                Assert.DoesNotContain(UI.Chips(w.Form), c => c.Top == 10 && c.Left < 130);
             }
         }
 
@@ -134,7 +129,7 @@ namespace Tests
                 UI.Get<NumericUpDown>(pad, "txtMoveBy").Value = 7;
                 UI.Click(pad, "btnSouthEast");
                 Assert.Equal(new[] { new Point(17, 17), new Point(82, 17), new Point(140, 10) },
-                    Chips(w.Form).Take(3).Select(c => c.Location));
+                    UI.Chips(w.Form).Take(3).Select(c => c.Location));
                 UI.Click(pad, "btnStop");
                 Assert.True(pad.IsDisposed);
             }

@@ -54,7 +54,7 @@ namespace Tests
             {
                 try
                 {
-                    ucColorItem[] chips = UI.Get<Panel>(w.Form, "pnlColors").Controls.OfType<ucColorItem>().ToArray();
+                    ucColorItem[] chips = UI.Chips(w.Form);
                     UI.Click(w.Form, "afterSelectionGoToNextColorChipToolStripMenuItem");
                     UI.Click(w.Form, "btnActivatePicker");
                     Control slider = UI.Get<Control>(w.Form.ColorPicker, "ucVerticalColorSliderImage1");

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MyVerticalColorPicker;
+using MyVerticalColorPicker.UserControls;
 
 namespace Tests
 {
@@ -157,6 +158,14 @@ namespace Tests
                 text = Clipboard.GetText();
             }
             return text;
+        }
+
+        /// <summary>
+        /// The chips on the form's board, in the board's order.
+        /// </summary>
+        public static ucColorItem[] Chips(frmMain form)
+        {
+            return Get<Panel>(form, "pnlColors").Controls.OfType<ucColorItem>().ToArray();
         }
 
         public static void Pump(int milliseconds)
