@@ -120,6 +120,7 @@ namespace MyVerticalColorPicker
 				txtYourName.Text = "";
 				txtRequests.Text = "";
 				cmbEnterSection.Text = "";
+				txtRequests_KeyUp(null, null);
 			}
 			catch { }
 		}

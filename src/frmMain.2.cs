@@ -368,7 +368,7 @@ namespace MyVerticalColorPicker
 
                     foreach (Control c in _controlsToRemove)
                     {
-                        pnlColors.Controls.Remove(c);
+                        c.Dispose();
                     }
 
                     // The 16 chips are laid out in rows starting at (10,10) with a 5 px gap. A row
@@ -406,6 +406,10 @@ namespace MyVerticalColorPicker
         /// </summary>
         private void pnlColors_Click(object sender, EventArgs e)
         {
+            if (_selectedColorItem != null)
+            {
+                _selectedColorItem.BorderStyle = BorderStyle.Fixed3D;
+            }
             _selectedColorItem = null;
             UpdateColorChipPropertiesContainer(_selectedColorItem);
         }
@@ -789,7 +793,7 @@ namespace MyVerticalColorPicker
                     // A source control that is not a ucColorItem makes the cast throw, and the
                     // user sees the error message instead.
                     ucColorItem colorItem = (ucColorItem)ctxColorItems.SourceControl;
-                    pnlColors.Controls.Remove(colorItem);
+                    colorItem.Dispose();
                 }
             }
             catch (Exception exc)
@@ -901,7 +905,7 @@ namespace MyVerticalColorPicker
                 {
                     foreach (ucColorItem col in _controlsToDelete)
                     {
-                        pnlColors.Controls.Remove(col);
+                        col.Dispose();
                     }
                 }
             }

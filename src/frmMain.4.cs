@@ -91,8 +91,14 @@ namespace MyVerticalColorPicker
                         PaletteNameChangeUpdateMainFormText();
 
                         // Existing chips are removed first, so the loaded palette never mixes with
-                        // chips from an earlier palette.
-                        pnlColors.Controls.Clear();
+                        // chips from an earlier palette. Other controls stay on the panel.
+                        foreach (Control c in new ArrayList(pnlColors.Controls))
+                        {
+                            if (c is ucColorItem)
+                            {
+                                c.Dispose();
+                            }
+                        }
                         int intX = 10;
                         int intY = 10;
 
@@ -802,7 +808,7 @@ namespace MyVerticalColorPicker
             {
                 if (ctrl is ucColorItem)
                 {
-                    ctrl.DrawToBitmap(bmp, new Rectangle(ctrl.Location, ctrl.Size));
+                    ctrl.DrawToBitmap(bmp, new Rectangle(ctrl.Left - minLeft + 10, ctrl.Top - minTop + 10, ctrl.Width, ctrl.Height));
 
                 }
 
@@ -912,6 +918,8 @@ namespace MyVerticalColorPicker
 
                 AppCurrentContext.GetInstance().ShowToolTipForControl(toolTip2, "Click and drag the mouse to select a rectangular region containing points!", btnSelectChips, 1500);
                 _selectingRegion = true;
+                _selectingRegionToAdd = false;
+                _selectingRegionToRemove = false;
                 this.Cursor = Cursors.Hand;
             }
             catch (Exception ex)

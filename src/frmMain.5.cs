@@ -111,7 +111,7 @@ namespace MyVerticalColorPicker
 					{
 						foreach(Control ctrl in colorsInRegionToRemove)
 						{
-							pnlColors.Controls.Remove(ctrl);
+							ctrl.Dispose();
 						}
 					}
 				}
@@ -154,7 +154,7 @@ namespace MyVerticalColorPicker
 					{
 						foreach(Control ctrl in selectedColors)
 						{
-							pnlColors.Controls.Remove(ctrl);
+							ctrl.Dispose();
 						}
 					}
 
@@ -195,7 +195,7 @@ namespace MyVerticalColorPicker
 						_selectedColorChips  = selectedColors;
 
 						// The controller window is created when it has never existed or has been
-						// closed and disposed. An existing hidden window is not shown again here.
+						// closed and disposed. An existing hidden window is shown again.
 						if (_moveWindow == null)
 						{
 							_moveWindow = new frmPointController();
@@ -207,6 +207,10 @@ namespace MyVerticalColorPicker
 						{
 							_moveWindow = new frmPointController();
 							_moveWindow.FrmMainForm = this;
+							_moveWindow.Show();
+						}
+						else
+						{
 							_moveWindow.Show();
 						}
 
@@ -275,10 +279,10 @@ namespace MyVerticalColorPicker
 				if (_selectedRegion == true)
 				{
 					// The screen position is built from the form, top panel and pnlColors offsets,
-					// the inverse of the mapping in MouseUp. The size uses absolute differences,
-					// but the origin stays at the drag start. A drag up or to the left therefore
-					// draws the box below or right of the start, away from the cursor.
-					Outline.Show(new Point(this.Left + _startRegionX + 5, this.Top + _startRegionY + this.pnlTop.Height + pnlColors.Top - 10), new Size(Math.Abs(_lastMouseX - _startRegionX), Math.Abs(_lastMouseY - _startRegionY)));
+					// the inverse of the mapping in MouseUp. The box's corner is the smaller of the
+					// drag start and the current point on each axis, so it follows a drag in any
+					// direction.
+					Outline.Show(new Point(this.Left + Math.Min(_startRegionX, _lastMouseX) + 5, this.Top + Math.Min(_startRegionY, _lastMouseY) + this.pnlTop.Height + pnlColors.Top - 10), new Size(Math.Abs(_lastMouseX - _startRegionX), Math.Abs(_lastMouseY - _startRegionY)));
 				}
 
 				graphics.Dispose();
@@ -323,12 +327,12 @@ namespace MyVerticalColorPicker
 		{
 			try
 			{
-				// The add and remove buttons show the same tooltip text, anchored to
-				// btnSelectChips.
+				// The tooltip is anchored to btnSelectChips.
 				AppCurrentContext.GetInstance().ShowToolTipForControl(toolTip2, "Click and drag the mouse to select a rectangular region where a new color chip should be added!", btnSelectChips, 1500);
 
 				_selectingRegion = true;
 				_selectingRegionToAdd = true;
+				_selectingRegionToRemove = false;
 			
 				this.Cursor = System.Windows.Forms.Cursors.Hand;
 			}
@@ -343,12 +347,12 @@ namespace MyVerticalColorPicker
 		{
 			try
 			{
-				AppCurrentContext.GetInstance().ShowToolTipForControl(toolTip2, "Click and drag the mouse to select a rectangular region where a new color chip should be added!", btnSelectChips, 1500);
+				AppCurrentContext.GetInstance().ShowToolTipForControl(toolTip2, "Click and drag the mouse to select a rectangular region whose color chips should be deleted!", btnSelectChips, 1500);
 
-				// Only the remove flag is set here. If an earlier add drag left the add flag set,
-				// MouseUp finds both flags true and does nothing.
+				// Setting the remove flag ends the add mode, so MouseUp never finds both flags set.
 				_selectingRegion = true;
 				_selectingRegionToRemove = true;
+				_selectingRegionToAdd = false;
 			
 				this.Cursor = System.Windows.Forms.Cursors.Hand;
 			}
@@ -499,6 +503,9 @@ namespace MyVerticalColorPicker
 				// every palette.
 				string searchText = this.cmbSearchPalette.Text;
 
+				// Each search starts from a cleared list, so only its own hits are marked.
+				btnClearSearchText_Click(null, null);
+
 				if(listViewColors.Items.Count > 0)
 				{
 					bool alreadySelectedFirstItem = false;
@@ -587,8 +594,7 @@ namespace MyVerticalColorPicker
 								if(thisItemMatches == true)
 								{
 									// The first match gets the selection marker; later matches are
-									// only highlighted. Earlier highlights are not cleared, so
-									// results from a previous search remain colored.
+									// only highlighted.
 									if (!alreadySelectedFirstItem)
 									{
 										MarkListViewItemAsFoundAndSelected(item);

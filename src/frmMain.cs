@@ -400,7 +400,7 @@ namespace MyVerticalColorPicker
             //
             // Show the indicator that the list is sorted in ascending order
             //
-            this.listViewColors.Columns[1].ImageIndex = 27;
+            this.listViewColors.Columns[1].ImageIndex = 28;
             this.listViewColors.Sort();
 
             // This is set last, after the form's own state is ready.
@@ -732,22 +732,30 @@ namespace MyVerticalColorPicker
                 // Change the selected component visual aspects, to notify the 
                 // user that this component is selected and not the previous.
                 // Under Mono a new BorderStyle gives a chip a new window, which
-                // drops the keyboard focus the click gave it (W A S D) and, as a
-                // right-click raises Click before it sends the chip WM_CONTEXTMENU,
-                // would lose that message to the board, whose menu would open. So
-                // the borders change after it, and the chip takes the focus back.
+                // drops the keyboard focus the click gave it (W A S D), would lose
+                // a right-click's WM_CONTEXTMENU (sent after Click) to the board,
+                // and would send a double-click's second click to another window.
+                // So the borders change once a double-click can no longer come,
+                // and the chip takes the focus back.
                 //
                 ucColorItem previous = _selectedColorItem;
                 ucColorItem selected = (ucColorItem)sender;
-                BeginInvoke((MethodInvoker)delegate
+                System.Windows.Forms.Timer borderTimer = new System.Windows.Forms.Timer();
+                borderTimer.Interval = SystemInformation.DoubleClickTime;
+                borderTimer.Tick += delegate
                 {
+                    borderTimer.Dispose();
                     if (previous != null)
                     {
                         previous.BorderStyle = BorderStyle.Fixed3D;
                     }
-                    selected.BorderStyle = BorderStyle.FixedSingle;
-                    selected.Focus();
-                });
+                    if (selected == _selectedColorItem)
+                    {
+                        selected.BorderStyle = BorderStyle.FixedSingle;
+                        selected.Focus();
+                    }
+                };
+                borderTimer.Start();
 
                 //
                 // Set this component as the selected component

@@ -80,7 +80,7 @@ namespace MyVerticalColorPicker
             this.txtPaletteName.Name = "txtPaletteName";
             this.txtPaletteName.Size = new System.Drawing.Size(266, 20);
             this.txtPaletteName.TabIndex = 300;
-            this.txtPaletteName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtPaletteName_KeyUp);
+            this.txtPaletteName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPaletteName_KeyDown);
             // 
             // lblPaletteName
             // 

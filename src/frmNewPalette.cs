@@ -124,12 +124,13 @@ namespace MyVerticalColorPicker
             set { paletteNames = value; }
         }
 
-        private void txtPaletteName_KeyUp(object sender, KeyEventArgs e)
+        private void txtPaletteName_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
                 // Enter submits through the same validation; the handler ignores its arguments, so
-                // nulls are passed.
+                // nulls are passed. It acts on the key going down, so the release of an Enter that
+                // opened this form is not taken as OK.
                 btnOK_Click(null,null);
             }
         }

@@ -21,7 +21,10 @@ namespace Tests
             using (MainWindow w = new MainWindow())
             {
                 ucColorItem[] chips = UI.Chips(w.Form);
+                foreach (ucColorItem chip in chips)
+                    chip.Location += new Size(30, 20);
                 Palettes.Colour(chips[7], 200, 10, 20);
+                Palettes.Colour(chips[15], 0, 0, 255);
                 chips[15].Location = new Point(400, 330);
                 string png = Palettes.Temp(".png"), bmp = Palettes.Temp(".BMP");
 
@@ -30,9 +33,11 @@ namespace Tests
                 using (Bitmap image = new Bitmap(png))
                 {
                     Assert.Equal(ImageFormat.Png, image.RawFormat);
-                    Assert.Equal(new Size(400 + 60 - 10 + 20, 330 + 60 - 10 + 20), image.Size);
-                    Point centre = chips[7].Location + new Size(30, 30);
+                    // The image starts 10 px left of and above the chips' top-left corner (40,30).
+                    Assert.Equal(new Size(400 + 60 - 40 + 20, 330 + 60 - 30 + 20), image.Size);
+                    Point centre = chips[7].Location - new Size(40 - 10, 30 - 10) + new Size(30, 30);
                     Assert.Equal(Color.FromArgb(200, 10, 20).ToArgb(), image.GetPixel(centre.X, centre.Y).ToArgb());
+                    Assert.Equal(Color.Blue.ToArgb(), image.GetPixel(400 - 30 + 5, 330 - 20 + 5).ToArgb());
                     Assert.Equal(Color.White.ToArgb(), image.GetPixel(415, 40).ToArgb());
                     Assert.DoesNotContain(Gray, Pixels(image, 0, image.Width, 0, 1));
                 }

@@ -25,13 +25,14 @@ namespace Tests
                 Colour(chips[1], 10, 200, 77);
                 Click(chips[0], Left);
                 Click(chips[1], Left);
-                UI.Pump(100);
+                UI.Pump(SystemInformation.DoubleClickTime + 100);
                 Assert.Equal(BorderStyle.FixedSingle, chips[1].BorderStyle);
                 Assert.All(chips.Where(c => c != chips[1]), c => Assert.Equal(BorderStyle.Fixed3D, c.BorderStyle));
                 Assert.Equal(Values, PanelValues(w));
 
                 Click(UI.Get<Panel>(w.Form, "pnlColors"), Left);
                 Assert.Equal(new[] { "", "", "", "" }, PanelValues(w));
+                Assert.Equal(BorderStyle.Fixed3D, chips[1].BorderStyle);
             }
         }
 
@@ -78,8 +79,12 @@ namespace Tests
                 Assert.NotSame(chips[2].RgbColor, copy.RgbColor);
 
                 ChipMenu(w, chips[2], "deleteToolStripMenuItem");
+                UI.Pump(SystemInformation.DoubleClickTime + 100);
                 Assert.DoesNotContain(chips[2], UI.Chips(w.Form));
                 Assert.Equal(16, UI.Chips(w.Form).Length);
+                // The deleted chip was selected: typed values now colour the board.
+                UI.Type(UI.Get<NumericUpDown>(w.Form, "txtRGBPickerR"), "50");
+                Assert.Equal(50, board.BackColor.R);
             }
         }
 
@@ -239,10 +244,10 @@ namespace Tests
             {
                 ucColorItem chip = UI.Chips(w.Form)[0];
                 Point start = chip.Location;
-                Drag(chip, new Point(10, 10), new Point(14, 17));
-                Assert.Equal(new Point(start.X + 4, start.Y + 7), chip.Location);
+                Drag(chip, new Point(10, 10), new Point(-10, 17));
+                Assert.Equal(new Point(start.X - 20, start.Y + 7), chip.Location);
                 UI.Raise(chip, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 40, 40, 0));
-                Assert.Equal(new Point(start.X + 4, start.Y + 7), chip.Location);
+                Assert.Equal(new Point(start.X - 20, start.Y + 7), chip.Location);
 
                 PictureBox grip = UI.Get<PictureBox>(chip, "pictureBox1");
                 Drag(grip, new Point(5, 5), new Point(45, 25));
@@ -251,11 +256,11 @@ namespace Tests
                 Assert.Equal(new Size(35, 80), chip.Size);
 
                 Click(chip, Left);
-                UI.Pump(100);
+                UI.Pump(SystemInformation.DoubleClickTime + 100);
                 Assert.Same(chip, Focused(w.Form));
                 foreach (Keys key in new[] { Keys.D, Keys.D, Keys.A, Keys.S, Keys.S, Keys.W, Keys.S, Keys.X })
                     Send(chip, 0x100, (int)key, 1);
-                Assert.Equal(new Point(start.X + 5, start.Y + 9), chip.Location);
+                Assert.Equal(new Point(start.X - 19, start.Y + 9), chip.Location);
             }
         }
 
@@ -309,7 +314,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Double-clicks the chip and answers frmEditColorChip with a key, a description and an
+        /// Double-clicks the chip's window with two real clicks and answers frmEditColorChip with a key, a description and an
         /// answer; returns the key and description the dialog showed.
         /// </summary>
         private static string[] Edit(ucColorItem chip, string key, string description, Action<Form> answer)
@@ -323,21 +328,31 @@ namespace Tests
                 UI.Get<TextBox>(f, "txtColorItemDescription").Text = description;
                 answer(f);
             });
-            UI.Raise(chip, "OnDoubleClick", EventArgs.Empty);
+            // The program's own messages run before and between the two clicks, as for a user's.
+            UI.Pump(SystemInformation.DoubleClickTime);
+            Point centre = chip.PointToScreen(new Point(20, 20));
+            MagnifierTests.Xdotool("mousemove " + centre.X + " " + centre.Y + " click 1");
+            UI.Pump(100);
+            MagnifierTests.Xdotool("click 1");
+            for (int i = 0; i < 100 && shown[0] == null; i++)
+                UI.Pump(20);
             return shown;
         }
 
         /// <summary>
-        /// Presses the left button at from, moves to to and releases there. It first lets Mono
-        /// take in the X server's notices of earlier moves and resizes: Mono applies them to the
-        /// control when they arrive, and the grip's outline window waits for X events.
+        /// Presses the left button at from, moves the pointer to to and releases there, as Mono's
+        /// messages carry it: a point is packed as y << 16 | x, so a negative x reads y as -1. It
+        /// first lets Mono take in the X server's notices of earlier moves and resizes: Mono
+        /// applies them to the control when they arrive, and the grip's outline window waits for
+        /// X events.
         /// </summary>
         private static void Drag(Control control, Point from, Point to)
         {
             UI.Pump(100);
-            UI.Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
-            UI.Raise(control, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
-            UI.Raise(control, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
+            Send(control, 0x201, 1, from.Y << 16 | from.X);
+            Cursor.Position = control.PointToScreen(to);
+            Send(control, 0x200, 1, to.Y << 16 | to.X);
+            Send(control, 0x202, 0, to.Y << 16 | to.X);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace Tests
     /// </summary>
     public class MagnifierTests
     {
-        private static void Xdotool(string args)
+        internal static void Xdotool(string args)
         {
             using (Process p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }))
                 p.WaitForExit();
@@ -38,7 +38,7 @@ namespace Tests
                 target.Show();
                 ucColorItem chip = UI.Chips(w.Form)[0];
                 UI.Raise(chip, "OnClick", EventArgs.Empty);
-                UI.Pump(200);
+                UI.Pump(SystemInformation.DoubleClickTime + 100);
 
                 UI.Click(w.Form, "btnMagnifier");
                 Form magnifier = UI.Get<Form>(UI.Get<object>(w.Form, "magnifierClassInfo"), "magnifierForm");

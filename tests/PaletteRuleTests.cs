@@ -121,25 +121,28 @@ namespace Tests
                     Assert.True(dialog.Visible && !dialog.IsOkOrCancel, "'" + refused[0] + "' was accepted");
                 }
                 dialog.PaletteName = "Sunrise";
-                Key(UI.Get<TextBox>(dialog, "txtPaletteName"), Keys.Enter);
+                // The release of an Enter pressed before the form opened is not taken as OK.
+                Key(UI.Get<TextBox>(dialog, "txtPaletteName"), Keys.Enter, 0x101);
+                Assert.True(dialog.Visible, "The release of Enter accepted");
+                Key(UI.Get<TextBox>(dialog, "txtPaletteName"), Keys.Enter, 0x100);
                 Assert.True(dialog.IsOkOrCancel && !dialog.Visible, "Enter did not accept");
                 Assert.Equal("Sunrise", dialog.PaletteName);
             }
             using (frmNewPalette dialog = new frmNewPalette())
             {
                 dialog.Show();
-                Key(UI.Get<TextBox>(dialog, "txtPaletteName"), Keys.Escape);
+                Key(UI.Get<TextBox>(dialog, "txtPaletteName"), Keys.Escape, 0x100, 0x101);
                 Assert.True(!dialog.IsOkOrCancel && !dialog.Visible, "Escape did not cancel");
             }
         }
 
         /// <summary>
-        /// A key pressed and released in the control, as the window system sends it.
+        /// A key's messages (0x100 down, 0x101 up) in the control, as the window system sends them.
         /// </summary>
-        private static void Key(Control control, Keys key)
+        private static void Key(Control control, Keys key, params int[] messages)
         {
             control.Focus();
-            foreach (int message in new[] { 0x100, 0x101 })
+            foreach (int message in messages)
                 UI.Call(control, "WndProc", Message.Create(control.Handle, message, (IntPtr)key, IntPtr.Zero));
             UI.Pump(100);
         }

@@ -183,6 +183,7 @@ namespace Tests
                 Assert.Equal(new[] { new Rectangle(100, 120, 50, 70), new Rectangle(20, 300, 90, 40) }, chips.Select(c => c.Bounds));
                 Assert.Equal(new[] { "one/first", "two/second" }, chips.Select(c => c.RgbColor.ItemKey + "/" + c.RgbColor.ItemDescription));
                 Assert.EndsWith("Palette Name: Stored", w.Form.Text);
+                Assert.Contains(UI.Get<ucDraggable>(w.Form, "pnlColorChipProperties"), UI.Get<Panel>(w.Form, "pnlColors").Controls.Cast<Control>());
             }
         }
 
@@ -274,6 +275,9 @@ namespace Tests
                     UI.Click(w.Form, step[0]);
                     Assert.Equal(step[1], marked());
                 }
+                UI.Get<ComboBox>(w.Form, "cmbSearchPalette").Text = "plain";
+                UI.Click(w.Form, "btnSearch");
+                Assert.Equal(new[] { false, true, false, false }, list.Items.Cast<ListViewItem>().Select(i => i.BackColor == Color.FromArgb(0, 0, 192)));
                 UI.Click(w.Form, "btnClearSearchText");
                 Assert.All(list.Items.Cast<ListViewItem>(), i => Assert.Equal(new object[] { -1, Color.White }, new object[] { i.ImageIndex, i.BackColor }));
             }

@@ -19,6 +19,8 @@ namespace Tests
     {
         private static void Drag(frmMain form, int x1, int y1, int x2, int y2)
         {
+            // The outline window first takes in the X server's notices of its earlier moves.
+            UI.Pump(100);
             Panel board = UI.Get<Panel>(form, "pnlColors");
             UI.Raise(board, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
             UI.Raise(board, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, x2, y2, 0));
@@ -89,8 +91,11 @@ namespace Tests
         {
             using (MainWindow w = new MainWindow())
             {
+                // An empty Delete drag keeps its mode; Add then takes over, and the drag goes up-left.
+                UI.Click(w.Form, "btnSelectToDeletePoints");
+                Drag(w.Form, 300, 250, 400, 300);
                 UI.Click(w.Form, "btnSelectRegionToAddChip");
-                Drag(w.Form, 100, 220, 220, 300);
+                Drag(w.Form, 220, 300, 100, 220);
                 ucColorItem added = Chip(w.Form, 100, 220);
                 Assert.Equal(17, UI.Chips(w.Form).Length);
                 Assert.Equal(new Size(120, 80), added.Size);
@@ -163,7 +168,7 @@ namespace Tests
 
                 UI.Click(w.Form, "colorChipMovementWindowToolStripMenuItem");
                 Assert.False(pad.Visible);
-                UI.Click(w.Form, "colorChipMovementWindowToolStripMenuItem");
+                Act(w.Form, "btnModifyPoints", 5, 5, 30, 30);
                 Assert.True(pad.Visible);
                 UI.Raise(pad, "OnKeyUp", new KeyEventArgs(Keys.Escape));
                 Assert.True(pad.IsDisposed);

@@ -107,9 +107,17 @@ namespace Tests
             {
                 try
                 {
-                    // Clear Fields empties the form; the empty request is refused before posting.
+                    // Clear Fields empties the form and its counter; the empty request is refused before posting.
+                    string counter = null;
                     Assert.Equal(new[] { "Please enter something in the request field before sending the request!" },
-                        Suggest(w.Form, form => { Fill(form, "x"); UI.Click(form, "btnReseRequests"); }));
+                        Suggest(w.Form, form =>
+                        {
+                            Fill(form, "x");
+                            UI.Raise(UI.Get<TextBoxBase>(form, "txtRequests"), "OnKeyUp", new KeyEventArgs(Keys.D0));
+                            UI.Click(form, "btnReseRequests");
+                            counter = UI.Get<Label>(form, "lblCharsLeft").Text;
+                        }));
+                    Assert.Equal("Chars left: 12000", counter);
                     Assert.Equal(new[] { "Could not store request/suggestion. Please try again!", "No valid servers found to receive the request!" },
                         Suggest(w.Form, form => Fill(form, "   ")));
                     Assert.Equal(before, File.ReadAllLines(Store).Length);

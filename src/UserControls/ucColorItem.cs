@@ -74,11 +74,13 @@ namespace MyVerticalColorPicker.UserControls
             if (_bIsDragging && _iStartClickScrollX == ((Panel)this.Parent).HorizontalScroll.Value &&
                     _iStartClickScrollY == ((Panel)this.Parent).VerticalScroll.Value)
             {
-                // e.X and e.Y are relative to this control, so moving by the offset from the grab
-                // point keeps the pointer at that grab point. For example, grabbed at X=10 and now
-                // at X=14, Left grows by 4.
-                this.Left += e.X - _iStartClickX;
-                this.Top += e.Y - _iStartClickY;
+                // The pointer is taken relative to this control, so moving by the offset from the
+                // grab point keeps the pointer at that grab point. For example, grabbed at X=10 and
+                // now at X=14, Left grows by 4. It is read from the pointer itself: under Mono a
+                // position left of the control comes in the event with Y as -1.
+                Point pointer = this.PointToClient(Cursor.Position);
+                this.Left += pointer.X - _iStartClickX;
+                this.Top += pointer.Y - _iStartClickY;
             }
             // Recorded on every move, even when not dragging, so the next move compares against
             // the latest scroll position.
@@ -149,8 +151,9 @@ namespace MyVerticalColorPicker.UserControls
         private void pictureBox1_MouseMove(object sender, MouseEventArgs mouseEventArgs)
         {
             // The preview is not clamped to the lower limits. Only the final size on release is
-            // clamped.
-            Outline.Resize(new Size(startResizeSize.Width + mouseEventArgs.X - startResizePoint.X, startResizeSize.Height + mouseEventArgs.Y - startResizePoint.Y));
+            // clamped. The pointer is read as in ucColorItem_MouseMove.
+            Point pointer = (sender as Control).PointToClient(Cursor.Position);
+            Outline.Resize(new Size(startResizeSize.Width + pointer.X - startResizePoint.X, startResizeSize.Height + pointer.Y - startResizePoint.Y));
         }
 
         private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
@@ -161,8 +164,9 @@ namespace MyVerticalColorPicker.UserControls
             // The grip does not move during the drag, so the pointer offset from the start point
             // is the size change. For example, 146 wide, grabbed at X=5 and released at X=45 gives
             // 186.
-            int width = this.Width + e.X - startResizePoint.X;
-            int height = this.Height + e.Y - startResizePoint.Y;
+            Point pointer = (sender as Control).PointToClient(Cursor.Position);
+            int width = this.Width + pointer.X - startResizePoint.X;
+            int height = this.Height + pointer.Y - startResizePoint.Y;
 
             // Clamping applies only here, so shrinking below the limits snaps back to them, 35 by
             // default.

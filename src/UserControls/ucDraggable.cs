@@ -88,8 +88,11 @@ namespace MyVerticalColorPicker.UserControls
         /// </summary>
         private void pictureBox1_MouseMove(object sender, MouseEventArgs mouseEventArgs)
         {
-            // Only the outline follows the cursor; the control keeps its size until release.
-            Outline.Resize(new Size(startResizeSize.Width + mouseEventArgs.X - startResizePoint.X, startResizeSize.Height + mouseEventArgs.Y - startResizePoint.Y));
+            // Only the outline follows the cursor; the control keeps its size until release. The
+            // pointer is read from itself: under Mono a position left of the grip comes in the
+            // event with Y as -1.
+            Point pointer = (sender as Control).PointToClient(Cursor.Position);
+            Outline.Resize(new Size(startResizeSize.Width + pointer.X - startResizePoint.X, startResizeSize.Height + pointer.Y - startResizePoint.Y));
         }
 
         /// <summary>
@@ -103,8 +106,9 @@ namespace MyVerticalColorPicker.UserControls
                 // Grip is anchored bottom-right, so press and release points share its
                 // coordinates. Width 130, pressed at x=5, released at x=-100 gives 25, which is
                 // clamped to 35.
-                int newWidth = this.Width + e.X - startResizePoint.X;
-                int newHeight = this.Height + e.Y - startResizePoint.Y;
+                Point pointer = (sender as Control).PointToClient(Cursor.Position);
+                int newWidth = this.Width + pointer.X - startResizePoint.X;
+                int newHeight = this.Height + pointer.Y - startResizePoint.Y;
 
                 if (newWidth < _lowerWidthLimit)
                 {
