@@ -240,6 +240,7 @@ namespace Tests
                 ListView list = Palettes.List(w);
                 Action<int> click = column => UI.Call(list, "OnColumnClick", new ColumnClickEventArgs(column));
                 Assert.Equal(new[] { "a", "b", "C" }, Palettes.Names(w));
+                Assert.Equal(28, list.Columns[1].ImageIndex);
                 click(2);
                 Assert.Equal(new[] { "b", "C", "a" }, Palettes.Names(w));
                 click(2);
