@@ -314,8 +314,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// Double-clicks the chip's window with two real clicks and answers frmEditColorChip with a key, a description and an
-        /// answer; returns the key and description the dialog showed.
+        /// Double-clicks the chip's window with two real clicks and answers frmEditColorChip with a
+        /// key, a description and an answer; returns the key and description the dialog showed.
         /// </summary>
         private static string[] Edit(ucColorItem chip, string key, string description, Action<Form> answer)
         {

@@ -107,7 +107,8 @@ namespace Tests
             {
                 try
                 {
-                    // Clear Fields empties the form and its counter; the empty request is refused before posting.
+                    // Clear Fields empties the form and its counter; the empty request is refused
+                    // before posting.
                     string counter = null;
                     Assert.Equal(new[] { "Please enter something in the request field before sending the request!" },
                         Suggest(w.Form, form =>
