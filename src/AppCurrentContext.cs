@@ -138,8 +138,10 @@ namespace MyVerticalColorPicker
                 // Gives the new thread about 700 ms to create the hook before the caller goes on.
                 Thread.Sleep(700);
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                // The grab has not succeeded, so the caller shows this reason.
+                AppCurrentContext.GetInstance().MouseGrabber.Error = exc.Message;
             }
         }
 

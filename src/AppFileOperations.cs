@@ -40,12 +40,14 @@ namespace MyVerticalColorPicker
         /// </returns>
         public bool CreateTextFile(String filePath, String content)
         {
-            // Creates any missing parent directories, then writes the file. On failure it returns
+            // Creates any missing parent directories, then writes the file. A plain file name has
+            // no directory part and is written in the current folder. On failure it returns
             // false and Error holds the message. Error is not cleared on success, so it may still
             // hold an earlier message.
             try
             {
-                if (!System.IO.Directory.Exists(
+                if (!String.IsNullOrEmpty(System.IO.Path.GetDirectoryName(filePath)) &&
+                    !System.IO.Directory.Exists(
                     System.IO.Path.GetDirectoryName(filePath)))
                 {
                     System.IO.Directory.CreateDirectory(

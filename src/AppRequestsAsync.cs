@@ -42,12 +42,14 @@ namespace MyVerticalColorPicker
         public void SetStop()
         {
             _bIsRunning = false;
+            _bStopThread = true;
         } // end public void SetStop()
 
         public void Run()
         {
             _bIsRunning = true;
             bool bOkay = false;
+            bool bReported = false;
             StringBuilder sb = new StringBuilder();
             byte[] byteData = new byte[8192];
             try
@@ -125,11 +127,13 @@ namespace MyVerticalColorPicker
                                 else if (strRequestResult.StartsWith("Request received but not stored because of error"))
                                 {
                                     bOkay = false;
+                                    bReported = true;
                                     _frmForm.Invoke(((frmEnterRequests)_frmForm)._dlgDelegateResponse, new object[] { "SHOW MESSAGE", "Request/Suggestion could not be stored. Please try again!" });
                                 }
                                 else if (strRequestResult.StartsWith("Request cannot be empty"))
                                 {
                                     bOkay = false;
+                                    bReported = true;
                                     _frmForm.Invoke(((frmEnterRequests)_frmForm)._dlgDelegateResponse, new object[] { "SHOW MESSAGE", "Could not store request/suggestion. Please try again!" });
                                 }
                                 else
@@ -150,6 +154,7 @@ namespace MyVerticalColorPicker
                 // the missing servers.
                 if (servers.Count == 0)
                 {
+                    bReported = true;
                     _frmForm.Invoke(((frmEnterRequests)_frmForm)._dlgDelegateResponse, new object[] { "SHOW MESSAGE", "No valid servers found to receive the request!" });
                 }
             }
@@ -168,15 +173,17 @@ namespace MyVerticalColorPicker
                 }
                 catch (Exception exc)
                 {
-                    _frmForm.Invoke(((frmEnterRequests)_frmForm)._dlgDelegateResponse, new object[] { "SHOW MESSAGE", "Request operation encountered a problem! The problem is that: " + exc.Message });
+                    // A form that is closed or disposed has no handle, so it cannot be told.
+                    if (_frmForm.IsHandleCreated)
+                        _frmForm.Invoke(((frmEnterRequests)_frmForm)._dlgDelegateResponse, new object[] { "SHOW MESSAGE", "Request operation encountered a problem! The problem is that: " + exc.Message });
                 }
             }
 
             // as a backup, 
-            if (!bOkay)
+            if (!bOkay && !bReported && !_bStopThread && _frmForm.IsHandleCreated)
             {
-                // Runs whenever bOkay is false, including the cases that already showed a message
-                // above.
+                // Runs only when no server stored the request, none of the messages above was
+                // shown and the user did not stop the run.
                 _frmForm.Invoke(((frmEnterRequests)_frmForm)._dlgDelegateResponse, new object[] 
                     { "SHOW MESSAGE", "No valid servers found to receive the request!" });
             }

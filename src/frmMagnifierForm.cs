@@ -120,6 +120,7 @@ namespace MyVerticalColorPicker
                 /* Grab the color of the pixel under the cursor */
                 myMagnifyColor = AppCaptureScreen.GetDesktopImageXY(e.X, e.Y, 0, 0, new System.Drawing.Size(1, 1));
                 myColorForMagnifier = myMagnifyColor.GetPixel(0, 0);
+                myMagnifyColor.Dispose();
 
                 /* Update current color */
                 pnlCurrentColor.BackColor = myColorForMagnifier;
@@ -138,7 +139,9 @@ namespace MyVerticalColorPicker
                         || _bmpMagnifierCaptureFromDesktop.Height != picMagnifier.Height)
                     {
                         // Both buffers are rebuilt whenever the picture box has been resized, so
-                        // capture and stretch always match its current size.
+                        // capture and stretch always match its current size. The old draw buffer
+                        // is still shown, so it is disposed once the new one replaces it.
+                        _bmpMagnifierCaptureFromDesktop.Dispose();
                         _bmpMagnifierCaptureFromDesktop = 
                             new System.Drawing.Bitmap(picMagnifier.Width, picMagnifier.Height);
                         _bmpMagnifierDrawOnThis = 
@@ -149,6 +152,7 @@ namespace MyVerticalColorPicker
                     offSetY = picMagnifier.Height / zoomFactor / 2;
 
                     /* Capture the image around the mouse cursor */
+                    _bmpMagnifierCaptureFromDesktop.Dispose();
                     _bmpMagnifierCaptureFromDesktop = 
                         AppCaptureScreen.GetDesktopImageXY(e.X, e.Y, offSetX, offSetY, 
                         new System.Drawing.Size(picMagnifier.Width, picMagnifier.Height));
@@ -216,6 +220,8 @@ namespace MyVerticalColorPicker
                                 picMagnifier.Width / 2 - decalateX,
                                 picMagnifier.Height / 2 - decalateY, zoomFactor, zoomFactor);
                             }
+                            if (picMagnifier.Image != null && picMagnifier.Image != _bmpMagnifierDrawOnThis)
+                                picMagnifier.Image.Dispose();
                             picMagnifier.Image = _bmpMagnifierDrawOnThis;
                         }
                     }

@@ -52,6 +52,16 @@ namespace Tests
                 Bitmap zoomed = (Bitmap)UI.Get<PictureBox>(magnifier, "picMagnifier").Image;
                 Assert.Equal(green.ToArgb(), zoomed.GetPixel(zoomed.Width / 2, zoomed.Height / 2).ToArgb());
 
+                // A move, and a move after the window grows, free the bitmaps of the frame before.
+                Bitmap capture = UI.Get<Bitmap>(magnifier, "_bmpMagnifierCaptureFromDesktop"), pixel = UI.Get<Bitmap>(magnifier, "myMagnifyColor");
+                Xdotool("mousemove 1150 90");
+                Until(() => UI.Get<Bitmap>(magnifier, "myMagnifyColor") != pixel);
+                magnifier.Invoke((Action)(() => magnifier.Width += 20));
+                Xdotool("mousemove 1160 100");
+                Until(() => UI.Get<PictureBox>(magnifier, "picMagnifier").Image != zoomed);
+                foreach (Bitmap freed in new[] { capture, pixel, zoomed })
+                    Assert.Throws<ArgumentException>(() => freed.Width);
+
                 Xdotool("key ctrl");
                 Until(() => chip.BackColor.ToArgb() == green.ToArgb());
                 Assert.Equal(green.ToArgb(), chip.BackColor.ToArgb());

@@ -119,7 +119,7 @@ namespace Tests
                             counter = UI.Get<Label>(form, "lblCharsLeft").Text;
                         }));
                     Assert.Equal("Chars left: 12000", counter);
-                    Assert.Equal(new[] { "Could not store request/suggestion. Please try again!", "No valid servers found to receive the request!" },
+                    Assert.Equal(new[] { "Could not store request/suggestion. Please try again!" },
                         Suggest(w.Form, form => Fill(form, "   ")));
                     Assert.Equal(before, File.ReadAllLines(Store).Length);
 
@@ -130,7 +130,7 @@ namespace Tests
                     for (int i = 0; i < 50 && !Listening(port); i++)
                         Thread.Sleep(100);
                     WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
-                    Assert.Equal(new[] { "Request/Suggestion could not be stored. Please try again!", "No valid servers found to receive the request!" },
+                    Assert.Equal(new[] { "Request/Suggestion could not be stored. Please try again!" },
                         Suggest(w.Form, form => Fill(form, "keep it")));
 
                     WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + FreePort());

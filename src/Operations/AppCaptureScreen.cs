@@ -33,6 +33,8 @@ namespace MyVerticalColorPicker.Operations
                 PlatformInvokeGDI32.DeleteObject(hBitmap);
                 return bitmap;
             }
+            PlatformInvokeGDI32.DeleteDC(hMem);
+            PlatformInvokeUSER32.ReleaseDC(PlatformInvokeUSER32.GetDesktopWindow(), hdc);
             return null;
         }
 
@@ -61,6 +63,8 @@ namespace MyVerticalColorPicker.Operations
                 PlatformInvokeGDI32.DeleteObject(hBitmap);
                 return bitmap;
             }
+            PlatformInvokeGDI32.DeleteDC(hMem);
+            PlatformInvokeUSER32.ReleaseDC(PlatformInvokeUSER32.GetDesktopWindow(), hdc);
             return null;
         }
     }

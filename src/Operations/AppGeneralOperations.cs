@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace MyVerticalColorPicker.Operations
 {
     /// <summary>
-    /// An empty base class; AppMagnifierOperations derives from it.
+    /// The base class of AppMagnifierOperations, with the static colour conversions.
     /// </summary>
     public class AppGeneralOperations
     {

@@ -17,6 +17,13 @@ namespace MyVerticalColorPicker.UserControls
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _fontVerdana.Dispose();
+                _fontVerdanaSmall.Dispose();
+                _brushColorName.Dispose();
+                _penColorName.Dispose();
+            }
             base.Dispose(disposing);
         }
 
