@@ -1028,7 +1028,7 @@ namespace MyVerticalColorPicker
 
         /// <summary>
         /// The showing flag is flipped before start or stop. If StartMagnifierForm returns false,
-        /// the flag still reads as showing.
+        /// the flag is turned back off, so the next click tries to start again.
         /// </summary>
         private void btnMagnifier_Click(object sender, EventArgs e)
         {
@@ -1038,7 +1038,8 @@ namespace MyVerticalColorPicker
 
                 if (magnifierClassInfo.BMagnifierShowing)
                 {
-                    StartMagnifierForm();
+                    if (!StartMagnifierForm())
+                        magnifierClassInfo.BMagnifierShowing = false;
                 }
                 else
                 {

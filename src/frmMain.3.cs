@@ -331,20 +331,24 @@ namespace MyVerticalColorPicker
                 f.FilterIndex = 0;
                 f.RestoreDirectory = false;
 
-                // If the dialog is cancelled, nothing is written and no message is shown.
-                if (f.ShowDialog() == DialogResult.OK)
+                // The dialog is disposed when the export ends, whichever way it ends.
+                using (f)
                 {
-                    string path = f.FileName;
-                    AppFileOperations fOps = new AppFileOperations();
-                    // CreateTextFile reports failure through its return value and its Error
-                    // property rather than by throwing, so the failure is shown here.
-                    bool written = fOps.CreateTextFile(path, output.ToString());
-                    if (written == false)
+                    // If the dialog is cancelled, nothing is written and no message is shown.
+                    if (f.ShowDialog() == DialogResult.OK)
                     {
-                        MessageBox.Show(fOps.Error.ToString(), AppCurrentContext.GetInstance().ProgramName);
-                        return;
-                    }
+                        string path = f.FileName;
+                        AppFileOperations fOps = new AppFileOperations();
+                        // CreateTextFile reports failure through its return value and its Error
+                        // property rather than by throwing, so the failure is shown here.
+                        bool written = fOps.CreateTextFile(path, output.ToString());
+                        if (written == false)
+                        {
+                            MessageBox.Show(fOps.Error.ToString(), AppCurrentContext.GetInstance().ProgramName);
+                            return;
+                        }
 
+                    }
                 }
             }
             else

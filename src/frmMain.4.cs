@@ -170,15 +170,14 @@ namespace MyVerticalColorPicker
                                 {
 
 
-                                    // The item leaves the list view before the file is deleted. If
-                                    // File.Delete throws, the entry is already gone from the list
-                                    // while the file stays on disk.
-                                    listViewColors.Items.Remove(lviColorPalette);
                                     AppColorPalette colorPaletteToBeDeleted = (AppColorPalette)lviColorPalette.Tag;
                                     // Palette files live in the shared palettes folder and are
                                     // addressed by their stored file name.
                                     pathOfFileToBeDeleted = Path.Combine(AppCurrentContext.GetInstance().FolderColorPalettes, colorPaletteToBeDeleted.FileName);
                                     File.Delete(pathOfFileToBeDeleted);
+                                    // The item leaves the list view only after its file is deleted,
+                                    // so a file that cannot be deleted keeps its entry.
+                                    listViewColors.Items.Remove(lviColorPalette);
 
                                  
 
@@ -690,9 +689,10 @@ namespace MyVerticalColorPicker
                         imgformat = System.Drawing.Imaging.ImageFormat.Png;
                     }
 
-                    Bitmap combination_bmp = RenderControlsOnBitMap();
-                    combination_bmp.Save(fileName, imgformat);
+                    using (Bitmap combination_bmp = RenderControlsOnBitMap())
+                        combination_bmp.Save(fileName, imgformat);
                 }
+                saveFileDialog1.Dispose();
 
 
             }

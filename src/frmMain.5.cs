@@ -144,6 +144,7 @@ namespace MyVerticalColorPicker
 					actionSpecifier.ShowDialog();
 
 					AppDefs.ACTION_SPECIFIER specifiedAction = actionSpecifier.SpecifiedAction;
+					actionSpecifier.Dispose();
 
 					// If the user has selected to cancel...
 					if (specifiedAction == AppDefs.ACTION_SPECIFIER.CLOSE_WINDOW)
@@ -184,6 +185,7 @@ namespace MyVerticalColorPicker
 								ctlItem.Invalidate();
 							}
 						}
+						editForm.Dispose();
 
 					}
 
@@ -256,6 +258,7 @@ namespace MyVerticalColorPicker
 								MessageBox.Show(fileOpp.Error.ToString(), AppCurrentContext.GetInstance().ProgramName);
 							}
 						}
+						saveFileDlg.Dispose();
 					}
 				}
 			}
