@@ -46,12 +46,10 @@ namespace MyVerticalColorPicker
             // hold an earlier message.
             try
             {
-                if (!String.IsNullOrEmpty(System.IO.Path.GetDirectoryName(filePath)) &&
-                    !System.IO.Directory.Exists(
-                    System.IO.Path.GetDirectoryName(filePath)))
+                string folder = System.IO.Path.GetDirectoryName(filePath);
+                if (!String.IsNullOrEmpty(folder) && !System.IO.Directory.Exists(folder))
                 {
-                    System.IO.Directory.CreateDirectory(
-                        System.IO.Path.GetDirectoryName(filePath));
+                    System.IO.Directory.CreateDirectory(folder);
                 }
                 // With append set to false, an existing file is overwritten. This constructor
                 // writes UTF-8 without a byte order mark.
