@@ -232,64 +232,64 @@ namespace MyVerticalColorPicker
                                     // Position and size fall back to 0 when missing or unparsable.
                                     // For example, X of "40" with no COLOR_ITEM_Y gives Point(40,
                                     // 0).
-                                    int colorItemXNode = 0;
+                                    int colorItemXValue = 0;
                                     XmlNode colorItemX = subNode.SelectSingleNode("COLOR_ITEM_X");
                                     if ((colorItemX != null) && (colorItemX.InnerText != null))
                                     {
                                         try
                                         {
-                                            colorItemXNode = Convert.ToInt32(colorItemX.InnerText.ToString());
+                                            colorItemXValue = Convert.ToInt32(colorItemX.InnerText.ToString());
                                         }
                                         catch (Exception)
                                         {
-                                            colorItemXNode = 0;
+                                            colorItemXValue = 0;
                                         }
                                     }
 
-                                    int colorItemYNode = 0;
+                                    int colorItemYValue = 0;
                                     XmlNode colorItemY = subNode.SelectSingleNode("COLOR_ITEM_Y");
                                     if ((colorItemY != null) && (colorItemY.InnerText != null))
                                     {
                                         try
                                         {
-                                            colorItemYNode = Convert.ToInt32(colorItemY.InnerText.ToString());
+                                            colorItemYValue = Convert.ToInt32(colorItemY.InnerText.ToString());
                                         }
                                         catch (Exception)
                                         {
-                                            colorItemYNode = 0;
+                                            colorItemYValue = 0;
                                         }
                                     }
 
-                                    color.ControlPosition = new Point(colorItemXNode, colorItemYNode);
+                                    color.ControlPosition = new Point(colorItemXValue, colorItemYValue);
 
-                                    int colorItemWidthNode = 0;
+                                    int colorItemWidthValue = 0;
                                     XmlNode colorItemWidth = subNode.SelectSingleNode("COLOR_ITEM_WIDTH");
                                     if ((colorItemWidth != null) && (colorItemWidth.InnerText != null))
                                     {
                                         try
                                         {
-                                            colorItemWidthNode = Convert.ToInt32(colorItemWidth.InnerText.ToString());
+                                            colorItemWidthValue = Convert.ToInt32(colorItemWidth.InnerText.ToString());
                                         }
                                         catch (Exception)
                                         {
-                                            colorItemWidthNode = 0;
+                                            colorItemWidthValue = 0;
                                         }
                                     }
 
-                                    int colorItemHeighttNode = 0;
+                                    int colorItemHeightValue = 0;
                                     XmlNode colorItemHeight = subNode.SelectSingleNode("COLOR_ITEM_HEIGHT");
                                     if ((colorItemHeight != null) && (colorItemHeight.InnerText != null))
                                     {
                                         try
                                         {
-                                            colorItemHeighttNode = Convert.ToInt32(colorItemHeight.InnerText.ToString());
+                                            colorItemHeightValue = Convert.ToInt32(colorItemHeight.InnerText.ToString());
                                         }
                                         catch (Exception)
                                         {
-                                            colorItemHeighttNode = 0;
+                                            colorItemHeightValue = 0;
                                         }
                                     }
-                                    color.ControlSize = new Size(colorItemWidthNode, colorItemHeighttNode);
+                                    color.ControlSize = new Size(colorItemWidthValue, colorItemHeightValue);
 
                                     XmlNode colorItemKeyNode = subNode.SelectSingleNode("COLOR_ITEM_KEY");
                                     if ((colorItemKeyNode != null) && (colorItemKeyNode.InnerText != null))

@@ -23,7 +23,7 @@ namespace MyVerticalColorPicker
 			this.lblCharsLeft = new System.Windows.Forms.Label();
 			this.btnSendRequests = new System.Windows.Forms.Button();
 			this.btnStopSendingRequests = new System.Windows.Forms.Button();
-			this.btnReseRequests = new System.Windows.Forms.Button();
+			this.btnResetRequests = new System.Windows.Forms.Button();
 			this.lblMaximumRequestSize = new System.Windows.Forms.Label();
 			this.cmbEnterSection = new System.Windows.Forms.ComboBox();
 			this.lblEnterSection = new System.Windows.Forms.Label();
@@ -72,7 +72,7 @@ namespace MyVerticalColorPicker
 			this.grpRequestFunctionalities.Controls.Add(this.lblCharsLeft);
 			this.grpRequestFunctionalities.Controls.Add(this.btnSendRequests);
 			this.grpRequestFunctionalities.Controls.Add(this.btnStopSendingRequests);
-			this.grpRequestFunctionalities.Controls.Add(this.btnReseRequests);
+			this.grpRequestFunctionalities.Controls.Add(this.btnResetRequests);
 			this.grpRequestFunctionalities.Controls.Add(this.lblMaximumRequestSize);
 			this.grpRequestFunctionalities.Controls.Add(this.cmbEnterSection);
 			this.grpRequestFunctionalities.Controls.Add(this.lblEnterSection);
@@ -125,17 +125,17 @@ namespace MyVerticalColorPicker
 			this.btnStopSendingRequests.UseVisualStyleBackColor = true;
 			this.btnStopSendingRequests.Click += new System.EventHandler(this.btnStopSendingRequests_Click);
 			// 
-			// btnReseRequests
+			// btnResetRequests
 			// 
-			this.btnReseRequests.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-			this.btnReseRequests.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.btnReseRequests.Location = new System.Drawing.Point(6, 189);
-			this.btnReseRequests.Name = "btnReseRequests";
-			this.btnReseRequests.Size = new System.Drawing.Size(100, 32);
-			this.btnReseRequests.TabIndex = 70;
-			this.btnReseRequests.Text = "Clear Fields";
-			this.btnReseRequests.UseVisualStyleBackColor = true;
-			this.btnReseRequests.Click += new System.EventHandler(this.btnReseRequests_Click);
+			this.btnResetRequests.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+			this.btnResetRequests.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.btnResetRequests.Location = new System.Drawing.Point(6, 189);
+			this.btnResetRequests.Name = "btnResetRequests";
+			this.btnResetRequests.Size = new System.Drawing.Size(100, 32);
+			this.btnResetRequests.TabIndex = 70;
+			this.btnResetRequests.Text = "Clear Fields";
+			this.btnResetRequests.UseVisualStyleBackColor = true;
+			this.btnResetRequests.Click += new System.EventHandler(this.btnResetRequests_Click);
 			// 
 			// lblMaximumRequestSize
 			// 
@@ -340,7 +340,7 @@ namespace MyVerticalColorPicker
 		private System.Windows.Forms.RichTextBox txtRequests;
 		private System.Windows.Forms.Label lblEnterYourRequests;
 		private System.Windows.Forms.Label lblRequestInformation;
-		private System.Windows.Forms.Button btnReseRequests;
+		private System.Windows.Forms.Button btnResetRequests;
 		private System.Windows.Forms.Button btnSendRequests;
 		private System.Windows.Forms.ComboBox cmbEnterSection;
 		private System.Windows.Forms.Label lblEnterSection;

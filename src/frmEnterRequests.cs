@@ -112,7 +112,7 @@ namespace MyVerticalColorPicker
             }
         }
 
-		private void btnReseRequests_Click(object sender, EventArgs e) 
+		private void btnResetRequests_Click(object sender, EventArgs e) 
 		{
 			try 
 			{

@@ -126,7 +126,7 @@ namespace MyVerticalColorPicker
             this.ucVerticalColorSliderImageBlue.RGB = System.Drawing.Color.Black;
             this.ucVerticalColorSliderImageBlue.Size = new System.Drawing.Size(40, 266);
             this.ucVerticalColorSliderImageBlue.TabIndex = 6;
-            this.ucVerticalColorSliderImageBlue.Scroll += new MyVerticalColorPicker.UserControls.EventHandler(this.ucVerticalColorSliderBlue_Scroll);
+            this.ucVerticalColorSliderImageBlue.Scroll += new MyVerticalColorPicker.UserControls.EventHandler(this.ucVerticalColorSliderImageBlue_Scroll);
             // 
             // ctxMenu
             // 
@@ -351,7 +351,7 @@ namespace MyVerticalColorPicker
             EmitColorChanged();
         }
 
-        private void ucVerticalColorSliderBlue_Scroll(object sender, EventArgs e)
+        private void ucVerticalColorSliderImageBlue_Scroll(object sender, EventArgs e)
         {
             EmitColorChanged();
         }

@@ -36,17 +36,17 @@ namespace MyVerticalColorPicker
         private System.Windows.Forms.ImageList imageList2020;
         private System.Windows.Forms.Label lblPressControlToGrabColor;
  
-        private int decalateX, decalateY;
-        private int imparteHeightPeZoomFactor;
-        private int impartewidthPeZoomFactor;
+        private int hiLiteShiftX, hiLiteShiftY;
+        private int heightInZoomSteps;
+        private int widthInZoomSteps;
         private int bmpMagnifyWidth, bmpMagnifyHeight;
         private float x, y;
         private Rectangle dest;
         private int w, h, offSetX, offSetY;
-        private Graphics myNewGraphics;
-        private int zoomFactor, zoomFactor2;
-        private Bitmap myMagnifyColor;
-        private Color myColorForMagnifier;
+        private Graphics captureGraphics;
+        private int zoomFactor, halfZoomFactor;
+        private Bitmap bmpPixelUnderCursor;
+        private Color colorUnderCursor;
         private Bitmap _bmpPickColor;
         private Color _colorPickColor;
         private bool _bDocumentComplete;
@@ -118,18 +118,18 @@ namespace MyVerticalColorPicker
             try
             {
                 /* Grab the color of the pixel under the cursor */
-                myMagnifyColor = AppCaptureScreen.GetDesktopImageXY(e.X, e.Y, 0, 0, new System.Drawing.Size(1, 1));
-                myColorForMagnifier = myMagnifyColor.GetPixel(0, 0);
-                myMagnifyColor.Dispose();
+                bmpPixelUnderCursor = AppCaptureScreen.GetDesktopImageXY(e.X, e.Y, 0, 0, new System.Drawing.Size(1, 1));
+                colorUnderCursor = bmpPixelUnderCursor.GetPixel(0, 0);
+                bmpPixelUnderCursor.Dispose();
 
                 /* Update current color */
-                pnlCurrentColor.BackColor = myColorForMagnifier;
-                lblCurrentRGBColor.Text = "RGB: " + myColorForMagnifier.R + "," + myColorForMagnifier.G + "," + myColorForMagnifier.B;
+                pnlCurrentColor.BackColor = colorUnderCursor;
+                lblCurrentRGBColor.Text = "RGB: " + colorUnderCursor.R + "," + colorUnderCursor.G + "," + colorUnderCursor.B;
 
                 /* Set the zoom factor */
                 zoomFactor =  trackBarZoom.Value;
                 // Integer halving, so an odd zoom rounds down (5 gives 2).
-                zoomFactor2 = zoomFactor / 2;
+                halfZoomFactor = zoomFactor / 2;
 
                 /* Do some error checking */
                 if ((zoomFactor >= 2) && (picMagnifier.Width >= 1) && (picMagnifier.Height >= 1))
@@ -158,10 +158,10 @@ namespace MyVerticalColorPicker
                         new System.Drawing.Size(picMagnifier.Width, picMagnifier.Height));
 
                     /* Draw the captured image into the appropriate bitmap buffer */
-                    myNewGraphics = Graphics.FromImage(_bmpMagnifierCaptureFromDesktop);
+                    captureGraphics = Graphics.FromImage(_bmpMagnifierCaptureFromDesktop);
 
                     /* Initialize appropriate values to stretch image */
-                    using (myNewGraphics)
+                    using (captureGraphics)
                     {
                         dest = new Rectangle(0, 0, picMagnifier.Width, picMagnifier.Height);
                         // Only the top-left w x h source pixels are stretched over the whole box.
@@ -189,25 +189,25 @@ namespace MyVerticalColorPicker
                             /* Draw hi-lite location */
                             if (chkMagnifierHiLite.Checked)
                             {
-                                decalateX = 0;
-                                decalateY = 0;
+                                hiLiteShiftX = 0;
+                                hiLiteShiftY = 0;
                                 // Counts how many source pixels fit across the buffer. If the
                                 // count is even, the centre falls between two blocks and the
                                 // square shifts by half a zoom step. If it is odd, it shifts a
                                 // whole step. Example: height 126, zoom 4 gives 31, which is odd,
-                                // so decalateY = 4 and the square's top is 63 - 4 = 59.
-                                imparteHeightPeZoomFactor = bmpMagnifyHeight / zoomFactor;
-                                impartewidthPeZoomFactor = bmpMagnifyWidth / zoomFactor;
+                                // so hiLiteShiftY = 4 and the square's top is 63 - 4 = 59.
+                                heightInZoomSteps = bmpMagnifyHeight / zoomFactor;
+                                widthInZoomSteps = bmpMagnifyWidth / zoomFactor;
 
-                                if ((imparteHeightPeZoomFactor % 2f) == 0f)
-                                    decalateY = zoomFactor2;
+                                if ((heightInZoomSteps % 2f) == 0f)
+                                    hiLiteShiftY = halfZoomFactor;
                                 else
-                                    decalateY = zoomFactor;
+                                    hiLiteShiftY = zoomFactor;
 
-                                if ((impartewidthPeZoomFactor % 2f) == 0f)
-                                    decalateX = zoomFactor2;
+                                if ((widthInZoomSteps % 2f) == 0f)
+                                    hiLiteShiftX = halfZoomFactor;
                                 else
-                                    decalateX = zoomFactor;
+                                    hiLiteShiftX = zoomFactor;
 
                                 // The pen colour follows the shared highlight colour and is
                                 // reassigned only when that colour has changed.
@@ -217,8 +217,8 @@ namespace MyVerticalColorPicker
                                 }
 
                                 _graphicsShowMagnifier.DrawRectangle(_penToDraw,
-                                picMagnifier.Width / 2 - decalateX,
-                                picMagnifier.Height / 2 - decalateY, zoomFactor, zoomFactor);
+                                picMagnifier.Width / 2 - hiLiteShiftX,
+                                picMagnifier.Height / 2 - hiLiteShiftY, zoomFactor, zoomFactor);
                             }
                             if (picMagnifier.Image != null && picMagnifier.Image != _bmpMagnifierDrawOnThis)
                                 picMagnifier.Image.Dispose();

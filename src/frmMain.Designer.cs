@@ -111,7 +111,7 @@ namespace MyVerticalColorPicker
             this.webSafeExportPaletteAsKeyDescriptionRGBonePerLineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.webSafeCopyPaletteAsRGBToClipboardonePerLineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.webSCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.webSafeCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.webSafeCopyPaletteAsDescriptionRGBToClipboardonePerLineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.webSafeCopyPaletteAsKeyDescriptionRGBToClipboardonePerLineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
@@ -151,7 +151,7 @@ namespace MyVerticalColorPicker
             this.exportOptionsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator16 = new System.Windows.Forms.ToolStripSeparator();
             this.bringToFrontToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.sentToBackToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sendToBackToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.duplicateColorChipToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -176,7 +176,7 @@ namespace MyVerticalColorPicker
             this.applicationExitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ctxTray = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.colorChipPropertiesCopyAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.colorChipPropetiesNormalSizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.colorChipPropertiesNormalSizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.colorChipPropertiesGoToRightCornerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator18 = new System.Windows.Forms.ToolStripSeparator();
             this.closeColorChipPropertiesWindowToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -975,11 +975,11 @@ namespace MyVerticalColorPicker
             this.webSafeCopyPaletteAsRGBToClipboardonePerLineToolStripMenuItem.Text = "Copy WebSafe R,G,B To Clipboard (One Per Line)";
             this.webSafeCopyPaletteAsRGBToClipboardonePerLineToolStripMenuItem.Click += new System.EventHandler(this.webSafeCopyPaletteAsRGBToClipboardonePerLineToolStripMenuItem_Click);
             // 
-            // webSCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem
+            // webSafeCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem
             // 
-            this.webSCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem.Name = "webSCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem";
-            this.webSCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem.Text = "Copy WebSafe Key,R,G,B To Clipboard (One Per Line)";
-            this.webSCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem.Click += new System.EventHandler(this.webSCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem_Click);
+            this.webSafeCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem.Name = "webSafeCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem";
+            this.webSafeCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem.Text = "Copy WebSafe Key,R,G,B To Clipboard (One Per Line)";
+            this.webSafeCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem.Click += new System.EventHandler(this.webSafeCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem_Click);
             // 
             // webSafeCopyPaletteAsDescriptionRGBToClipboardonePerLineToolStripMenuItem
             // 
@@ -1030,7 +1030,7 @@ namespace MyVerticalColorPicker
             this.webSafeExportPaletteAsKeyDescriptionRGBonePerLineToolStripMenuItem,
             this.toolStripSeparator9,
             this.webSafeCopyPaletteAsRGBToClipboardonePerLineToolStripMenuItem,
-            this.webSCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem,
+            this.webSafeCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem,
             this.webSafeCopyPaletteAsDescriptionRGBToClipboardonePerLineToolStripMenuItem,
             this.webSafeCopyPaletteAsKeyDescriptionRGBToClipboardonePerLineToolStripMenuItem,
             this.toolStripSeparator12,
@@ -1260,11 +1260,11 @@ namespace MyVerticalColorPicker
             this.bringToFrontToolStripMenuItem.Text = "Bring To Front";
             this.bringToFrontToolStripMenuItem.Click += new System.EventHandler(this.bringToFrontToolStripMenuItem_Click);
             // 
-            // sentToBackToolStripMenuItem
+            // sendToBackToolStripMenuItem
             // 
-            this.sentToBackToolStripMenuItem.Name = "sentToBackToolStripMenuItem";
-            this.sentToBackToolStripMenuItem.Text = "Send To Back";
-            this.sentToBackToolStripMenuItem.Click += new System.EventHandler(this.sentToBackToolStripMenuItem_Click);
+            this.sendToBackToolStripMenuItem.Name = "sendToBackToolStripMenuItem";
+            this.sendToBackToolStripMenuItem.Text = "Send To Back";
+            this.sendToBackToolStripMenuItem.Click += new System.EventHandler(this.sendToBackToolStripMenuItem_Click);
             // 
             // toolStripSeparator4
             // 
@@ -1318,7 +1318,7 @@ namespace MyVerticalColorPicker
             this.exportOptionsToolStripMenuItem1,
             this.toolStripSeparator16,
             this.bringToFrontToolStripMenuItem,
-            this.sentToBackToolStripMenuItem,
+            this.sendToBackToolStripMenuItem,
             this.toolStripSeparator4,
             this.duplicateColorChipToolStripMenuItem,
             this.deleteToolStripMenuItem,
@@ -1424,11 +1424,11 @@ namespace MyVerticalColorPicker
             this.colorChipPropertiesCopyAllToolStripMenuItem.Text = "Copy All";
             this.colorChipPropertiesCopyAllToolStripMenuItem.Click += new System.EventHandler(this.colorChipPropertiesCopyAllToolStripMenuItem_Click);
             // 
-            // colorChipPropetiesNormalSizeToolStripMenuItem
+            // colorChipPropertiesNormalSizeToolStripMenuItem
             // 
-            this.colorChipPropetiesNormalSizeToolStripMenuItem.Name = "colorChipPropetiesNormalSizeToolStripMenuItem";
-            this.colorChipPropetiesNormalSizeToolStripMenuItem.Text = "Normal Size";
-            this.colorChipPropetiesNormalSizeToolStripMenuItem.Click += new System.EventHandler(this.colorChipPropetiesNormalSizeToolStripMenuItem_Click);
+            this.colorChipPropertiesNormalSizeToolStripMenuItem.Name = "colorChipPropertiesNormalSizeToolStripMenuItem";
+            this.colorChipPropertiesNormalSizeToolStripMenuItem.Text = "Normal Size";
+            this.colorChipPropertiesNormalSizeToolStripMenuItem.Click += new System.EventHandler(this.colorChipPropertiesNormalSizeToolStripMenuItem_Click);
             // 
             // colorChipPropertiesGoToRightCornerToolStripMenuItem
             // 
@@ -1450,7 +1450,7 @@ namespace MyVerticalColorPicker
             // 
             this.ctxColorChipWindow.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.colorChipPropertiesCopyAllToolStripMenuItem,
-            this.colorChipPropetiesNormalSizeToolStripMenuItem,
+            this.colorChipPropertiesNormalSizeToolStripMenuItem,
             this.colorChipPropertiesGoToRightCornerToolStripMenuItem,
             this.toolStripSeparator18,
             this.closeColorChipPropertiesWindowToolStripMenuItem});

@@ -18,7 +18,7 @@ namespace MyVerticalColorPicker
     {
         /// <summary>
         /// This runs for each mouse event from the grabber's OnMouseActivityX. It copies the
-        /// position, click count and button state into magnifierClassInfo for the magnifier.
+        /// position, click count and button state into magnifierOperations for the magnifier.
         /// </summary>
         public void MouseAndKeyBoardHook_OnMouseActivityMagnifier(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -26,25 +26,25 @@ namespace MyVerticalColorPicker
             // hook that raises it on each mouse movement.
             try
             {
-                // The last position is kept on the form as well as in magnifierClassInfo.
+                // The last position is kept on the form as well as in magnifierOperations.
                 _iLastMouseX = e.X;
                 _iLastMouseY = e.Y;
 
                 // The flag is raised before X, Y and the rest are written and lowered only after
-                // all of them are set, so a reader of magnifierClassInfo can tell that the set is
+                // all of them are set, so a reader of magnifierOperations can tell that the set is
                 // mid-update. Keep every field assignment between these two lines.
-                magnifierClassInfo.SettingXAndY = true;
-                magnifierClassInfo.X = e.X;
-                magnifierClassInfo.Y = e.Y;
-                magnifierClassInfo.Sender = sender;
-                magnifierClassInfo.ObjMouseEventArgs = e;
-                magnifierClassInfo.Clicks = e.Clicks;
+                magnifierOperations.SettingXAndY = true;
+                magnifierOperations.X = e.X;
+                magnifierOperations.Y = e.Y;
+                magnifierOperations.Sender = sender;
+                magnifierOperations.ObjMouseEventArgs = e;
+                magnifierOperations.Clicks = e.Clicks;
                 // The cast requires that the hook deliver AppMouseEventArgsExtended rather than a
                 // plain MouseEventArgs. Any other type throws here and is caught below.
-                magnifierClassInfo.ButtonIsUp = ((AppMouseEventArgsExtended)e).IsButtonUp;
+                magnifierOperations.ButtonIsUp = ((AppMouseEventArgsExtended)e).IsButtonUp;
                 // Lowering the flag must stay the last step. Moving it up would mark the set
                 // complete while some fields still hold the previous event's values.
-                magnifierClassInfo.SettingXAndY = false;
+                magnifierOperations.SettingXAndY = false;
 
             }
             catch
@@ -543,7 +543,7 @@ namespace MyVerticalColorPicker
             }
         }
 
-        private void exportPaletteAsWeBsAfeKeyRGBonePerLineToolStripMenuItem_Click(object sender, EventArgs e)
+        private void exportPaletteAsWebSafeKeyRGBonePerLineToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -555,7 +555,7 @@ namespace MyVerticalColorPicker
             }
         }
 
-        private void exportPaletteAsWeBsAfeDescriptionRGBonePerLineToolStripMenuItem_Click(object sender, EventArgs e)
+        private void exportPaletteAsWebSafeDescriptionRGBonePerLineToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -567,7 +567,7 @@ namespace MyVerticalColorPicker
             }
         }
 
-        private void exportPaletteAsWeBsAfeKeyDescriptionRGBonePerLineToolStripMenuItem_Click(object sender, EventArgs e)
+        private void exportPaletteAsWebSafeKeyDescriptionRGBonePerLineToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {

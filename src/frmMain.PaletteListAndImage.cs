@@ -50,7 +50,7 @@ namespace MyVerticalColorPicker
             try
             {
 
-                magnifierClassInfo.BStopMagnifierForm = true;
+                magnifierOperations.BStopMagnifierForm = true;
                 // The mouse grabber may never have been created, hence the null check.
                 if (AppCurrentContext.GetInstance().MouseGrabber != null)
                 {
@@ -275,12 +275,12 @@ namespace MyVerticalColorPicker
 
                                     File.Copy(pathOfFileToBeDuplicated, newFilePath);
                                     AppXMLOperations xmlOperations = new AppXMLOperations();
-                                    XmlDocument xmlDocumentNewColorPalete = new XmlDocument();
+                                    XmlDocument xmlDocumentNewColorPalette = new XmlDocument();
                                     // The copy is reloaded from disk so the new palette object is
                                     // built from exactly what was copied.
-                                    xmlDocumentNewColorPalete.Load(newFilePath);
+                                    xmlDocumentNewColorPalette.Load(newFilePath);
 
-                                    AppColorPalette newColorPalette = xmlOperations.BuildAppColorPaletteBasedOnXMLDocument(xmlDocumentNewColorPalete);
+                                    AppColorPalette newColorPalette = xmlOperations.BuildAppColorPaletteBasedOnXMLDocument(xmlDocumentNewColorPalette);
 
                                     // A null result means the copied XML could not be turned into
                                     // a palette. This is reported without an exception message,
@@ -551,7 +551,7 @@ namespace MyVerticalColorPicker
             }
         }
 
-        private void webSCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem_Click(object sender, EventArgs e)
+        private void webSafeCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -712,11 +712,11 @@ namespace MyVerticalColorPicker
             int minLeft = int.MaxValue;
             int minTop = int.MaxValue;
             int maxRight = int.MinValue;
-            int maxBotton = int.MinValue;
+            int maxBottom = int.MinValue;
 
             // Remember the scroll positions so the user's view can be put back once the image is
             // made.
-            int currentVVerticalScrollValue = pnlColors.VerticalScroll.Value;
+            int currentVerticalScrollValue = pnlColors.VerticalScroll.Value;
             int currentHorizontalScrollValue = pnlColors.HorizontalScroll.Value;
 
             // Scrolling to the origin makes each chip's Left and Top panel-relative values
@@ -755,9 +755,9 @@ namespace MyVerticalColorPicker
                             minTop = ctrl.Top;
                         }
 
-                        if (maxBotton < ctrl.Top + ctrl.Height)
+                        if (maxBottom < ctrl.Top + ctrl.Height)
                         {
-                            maxBotton = ctrl.Top + ctrl.Height;
+                            maxBottom = ctrl.Top + ctrl.Height;
                         }
                     }
 
@@ -768,7 +768,7 @@ namespace MyVerticalColorPicker
             // Bounding box of all chips. For example, chips spanning Left 10 to Right 110 give a
             // width of 100.
             int width = maxRight - minLeft;
-            int height = maxBotton - minTop;
+            int height = maxBottom - minTop;
 
             // A 20-pixel margin is added to each side total, so the 100 above becomes 120.
             width += 20;
@@ -815,7 +815,7 @@ namespace MyVerticalColorPicker
             }
 
             // Restore the view the user had before rendering.
-            pnlColors.VerticalScroll.Value = currentVVerticalScrollValue;
+            pnlColors.VerticalScroll.Value = currentVerticalScrollValue;
             pnlColors.HorizontalScroll.Value = currentHorizontalScrollValue;
             return bmp;
         }

@@ -765,7 +765,7 @@ namespace MyVerticalColorPicker
             }
         }
 
-        private void sentToBackToolStripMenuItem_Click(object sender, EventArgs e)
+        private void sendToBackToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1034,12 +1034,12 @@ namespace MyVerticalColorPicker
         {
             try
             {
-                magnifierClassInfo.BMagnifierShowing = !magnifierClassInfo.BMagnifierShowing;
+                magnifierOperations.BMagnifierShowing = !magnifierOperations.BMagnifierShowing;
 
-                if (magnifierClassInfo.BMagnifierShowing)
+                if (magnifierOperations.BMagnifierShowing)
                 {
                     if (!StartMagnifierForm())
-                        magnifierClassInfo.BMagnifierShowing = false;
+                        magnifierOperations.BMagnifierShowing = false;
                 }
                 else
                 {
@@ -1072,7 +1072,7 @@ namespace MyVerticalColorPicker
 
                 // If the grab failed, the error is shown and nothing is subscribed, so the trapped
                 // flag stays false and a later call tries again.
-                if (!AppCurrentContext.GetInstance().MouseGrabber.SuccessfullMouseGrab)
+                if (!AppCurrentContext.GetInstance().MouseGrabber.SuccessfulMouseGrab)
                 {
                     MessageBox.Show("Could not register magnifier window to mouse movement events because " + AppCurrentContext.GetInstance().MouseGrabber.Error, AppCurrentContext.GetInstance().ProgramName);
                     return false;

@@ -1217,7 +1217,7 @@ namespace MyVerticalColorPicker
 			}
 		}
 
-		private void colorChipPropetiesNormalSizeToolStripMenuItem_Click(object sender, System.EventArgs e) 
+		private void colorChipPropertiesNormalSizeToolStripMenuItem_Click(object sender, System.EventArgs e) 
 		{
 			if(this.pnlColorChipProperties.Visible)
 			{

@@ -53,7 +53,7 @@ namespace MyVerticalColorPicker
         private System.Windows.Forms.ToolStripMenuItem exitApplicationToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip ctxColorItems;
         private System.Windows.Forms.ToolStripMenuItem bringToFrontToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem sentToBackToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sendToBackToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripMenuItem deleteToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addNewColorChipToolStripMenuItem;
@@ -96,7 +96,7 @@ namespace MyVerticalColorPicker
         private System.Windows.Forms.ToolStripMenuItem refreshPaletteListToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem rGBWebSafeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem webSafeCopyPaletteAsRGBToClipboardonePerLineToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem webSCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem webSafeCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem webSafeCopyPaletteAsDescriptionRGBToClipboardonePerLineToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem webSafeCopyPaletteAsKeyDescriptionRGBToClipboardonePerLineToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
@@ -196,7 +196,7 @@ namespace MyVerticalColorPicker
         private System.Windows.Forms.ImageList imgList16bit_2020;
         private System.Windows.Forms.ContextMenuStrip ctxColorChipWindow;
         private System.Windows.Forms.ToolStripMenuItem colorChipPropertiesCopyAllToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem colorChipPropetiesNormalSizeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem colorChipPropertiesNormalSizeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem colorChipPropertiesGoToRightCornerToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator18;
         private System.Windows.Forms.ToolStripMenuItem closeColorChipPropertiesWindowToolStripMenuItem;
@@ -245,14 +245,14 @@ namespace MyVerticalColorPicker
             //
             // Init the magnifier
             //
-            magnifierClassInfo = new AppMagnifierOperations();
+            magnifierOperations = new AppMagnifierOperations();
             // The magnifier operations need the back reference to this form before the thread is
             // started.
-            magnifierClassInfo.FrmMain = this;
-            myThreadMagnifier = new Thread(magnifierClassInfo.Run);
+            magnifierOperations.FrmMain = this;
+            myThreadMagnifier = new Thread(magnifierOperations.Run);
             myThreadMagnifier.Name = "Thread Magnifier" + Guid.NewGuid().ToString();
             myThreadMagnifier.Start();
-            _classInfoInitialized = true;
+            _magnifierOperationsInitialized = true;
             
             //
             // Create a pen for painting the grid
@@ -262,7 +262,7 @@ namespace MyVerticalColorPicker
 
             gui = new AppGuiFunction();
 
-            _classInfoInitialized = false;
+            _magnifierOperationsInitialized = false;
 
             _afterSelectionNextColorChip = false;
 
@@ -462,8 +462,8 @@ namespace MyVerticalColorPicker
         /// <summary>
         /// Grab RGB color from screen, can be invoked by outside
         /// </summary>
-        /// <param name="grabedColor"></param>
-        public void grabColor(Color grabedColor)
+        /// <param name="grabbedColor"></param>
+        public void grabColor(Color grabbedColor)
         {
             if (_selectedColorItem != null && !_selectedColorItem.IsDisposed)
             {
@@ -471,9 +471,9 @@ namespace MyVerticalColorPicker
                 {
                     AppRGBColor rgb = new AppRGBColor();
 
-                    rgb.R = grabedColor.R;
-                    rgb.G = grabedColor.G;
-                    rgb.B = grabedColor.B;
+                    rgb.R = grabbedColor.R;
+                    rgb.G = grabbedColor.G;
+                    rgb.B = grabbedColor.B;
 
                     _selectedColorItem.RgbColor = rgb;
 
@@ -481,9 +481,9 @@ namespace MyVerticalColorPicker
                 }
                 else
                 {
-                    _selectedColorItem.RgbColor.R = grabedColor.R;
-                    _selectedColorItem.RgbColor.G = grabedColor.G;
-                    _selectedColorItem.RgbColor.B = grabedColor.B;
+                    _selectedColorItem.RgbColor.R = grabbedColor.R;
+                    _selectedColorItem.RgbColor.G = grabbedColor.G;
+                    _selectedColorItem.RgbColor.B = grabbedColor.B;
                 }
 
                 //
@@ -498,7 +498,7 @@ namespace MyVerticalColorPicker
             }
             else
             {
-                pnlColors.BackColor = grabedColor;
+                pnlColors.BackColor = grabbedColor;
             }
 
             //
@@ -961,8 +961,8 @@ namespace MyVerticalColorPicker
         /// Must be set before thread start and can only
         /// be updated prior to the Start invokation
         /// </summary>
-        private AppMagnifierOperations magnifierClassInfo;
-        private bool _classInfoInitialized;
+        private AppMagnifierOperations magnifierOperations;
+        private bool _magnifierOperationsInitialized;
         
         public bool _isDragging;
         public int _startDraggingX;

@@ -63,7 +63,7 @@ namespace Tests
                 ucColorItem[] chips = UI.Chips(w.Form);
                 ChipMenu(w, chips[5], "bringToFrontToolStripMenuItem");
                 Assert.Equal(0, board.Controls.GetChildIndex(chips[5]));
-                ChipMenu(w, chips[5], "sentToBackToolStripMenuItem");
+                ChipMenu(w, chips[5], "sendToBackToolStripMenuItem");
                 Assert.Equal(board.Controls.Count - 1, board.Controls.GetChildIndex(chips[5]));
 
                 Colour(chips[2], 1, 2, 3);
@@ -208,7 +208,7 @@ namespace Tests
                 Point corner = new Point(board.Width - 130 - (board.VerticalScroll.Visible ? 19 : 2), 2);
 
                 foreach (string[] items in new[] { new[] { "btnCopy", "btnNormalSize", "btnPositionWindow", "button1" },
-                    new[] { "colorChipPropertiesCopyAllToolStripMenuItem", "colorChipPropetiesNormalSizeToolStripMenuItem",
+                    new[] { "colorChipPropertiesCopyAllToolStripMenuItem", "colorChipPropertiesNormalSizeToolStripMenuItem",
                             "colorChipPropertiesGoToRightCornerToolStripMenuItem", "closeColorChipPropertiesWindowToolStripMenuItem" } })
                 {
                     object owner = items[0] == "btnCopy" ? (object)panel : w.Form;

@@ -41,7 +41,7 @@ namespace Tests
                 UI.Pump(SystemInformation.DoubleClickTime + 100);
 
                 UI.Click(w.Form, "btnMagnifier");
-                Form magnifier = UI.Get<Form>(UI.Get<object>(w.Form, "magnifierClassInfo"), "magnifierForm");
+                Form magnifier = UI.Get<Form>(UI.Get<object>(w.Form, "magnifierOperations"), "magnifierForm");
                 Label rgb = UI.Get<Label>(magnifier, "lblCurrentRGBColor");
                 Until(() => magnifier.Visible);
                 Point hint = UI.Get<Label>(magnifier, "lblPressControlToGrabColor").PointToScreen(new Point(5, 5));
@@ -53,9 +53,9 @@ namespace Tests
                 Assert.Equal(green.ToArgb(), zoomed.GetPixel(zoomed.Width / 2, zoomed.Height / 2).ToArgb());
 
                 // A move, and a move after the window grows, free the bitmaps of the frame before.
-                Bitmap capture = UI.Get<Bitmap>(magnifier, "_bmpMagnifierCaptureFromDesktop"), pixel = UI.Get<Bitmap>(magnifier, "myMagnifyColor");
+                Bitmap capture = UI.Get<Bitmap>(magnifier, "_bmpMagnifierCaptureFromDesktop"), pixel = UI.Get<Bitmap>(magnifier, "bmpPixelUnderCursor");
                 Xdotool("mousemove 1150 90");
-                Until(() => UI.Get<Bitmap>(magnifier, "myMagnifyColor") != pixel);
+                Until(() => UI.Get<Bitmap>(magnifier, "bmpPixelUnderCursor") != pixel);
                 magnifier.Invoke((Action)(() => magnifier.Width += 20));
                 Xdotool("mousemove 1160 100");
                 Until(() => UI.Get<PictureBox>(magnifier, "picMagnifier").Image != zoomed);

@@ -54,7 +54,7 @@ namespace Tests
                     new[] { "copyPaletteAsDescriptionRGBToClipboardonePerLineToolStripMenuItem", "d,12,34,200" },
                     new[] { "copyPaletteAsKeyDescriptionRGBToClipboardonePerLineToolStripMenuItem", "k,d,12,34,200" },
                     new[] { "webSafeCopyPaletteAsRGBToClipboardonePerLineToolStripMenuItem", "0,51,204" },
-                    new[] { "webSCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem", "k,0,51,204" },
+                    new[] { "webSafeCopyPaletteAsKeyRGBToClipboardonePerLineToolStripMenuItem", "k,0,51,204" },
                     new[] { "webSafeCopyPaletteAsDescriptionRGBToClipboardonePerLineToolStripMenuItem", "d,0,51,204" },
                     new[] { "webSafeCopyPaletteAsKeyDescriptionRGBToClipboardonePerLineToolStripMenuItem", "k,d,0,51,204" },
                     new[] { "webSafeCopyPaletteAsHexValueToClipboardonePerLineToolStripMenuItem", "0033CC" },

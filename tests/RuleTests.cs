@@ -28,7 +28,7 @@ namespace Tests
         {
             int[] values = { 0, 25, 26, 76, 77, 127, 128, 178, 179, 229, 230, 255 };
             string[] steps = { "00", "00", "33", "33", "66", "66", "99", "99", "CC", "CC", "FF", "FF" };
-            Assert.Equal(steps, values.Select(AppGeneralOperations.mappValueToWebSafeColor).ToArray());
+            Assert.Equal(steps, values.Select(AppGeneralOperations.MapValueToWebSafeColor).ToArray());
             Assert.Equal("3399FF", AppGeneralOperations.GetWebSafeColor(Color.FromArgb(26, 128, 230)));
             Assert.Equal(Color.FromArgb(51, 153, 255).ToArgb(), AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb(26, 128, 230)).ToArgb());
         }

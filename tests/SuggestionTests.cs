@@ -115,7 +115,7 @@ namespace Tests
                         {
                             Fill(form, "x");
                             UI.Raise(UI.Get<TextBoxBase>(form, "txtRequests"), "OnKeyUp", new KeyEventArgs(Keys.D0));
-                            UI.Click(form, "btnReseRequests");
+                            UI.Click(form, "btnResetRequests");
                             counter = UI.Get<Label>(form, "lblCharsLeft").Text;
                         }));
                     Assert.Equal("Chars left: 12000", counter);

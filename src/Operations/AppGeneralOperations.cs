@@ -46,7 +46,7 @@ namespace MyVerticalColorPicker.Operations
         /// steps; e.g. 77 and 100 both give "66" (102). Values below 0 map to "00", and values
         /// above 255 give an empty string.
         /// </summary>
-        public static string mappValueToWebSafeColor(int value)
+        public static string MapValueToWebSafeColor(int value)
         {
             string webHexValue = string.Empty;
 
@@ -75,9 +75,9 @@ namespace MyVerticalColorPicker.Operations
         {
             string hex_data = string.Empty;
 
-            string redHex = mappValueToWebSafeColor(rgb.R);
-            string greenHex = mappValueToWebSafeColor(rgb.G);
-            string blueHex = mappValueToWebSafeColor(rgb.B);
+            string redHex = MapValueToWebSafeColor(rgb.R);
+            string greenHex = MapValueToWebSafeColor(rgb.G);
+            string blueHex = MapValueToWebSafeColor(rgb.B);
 
            hex_data = redHex.ToUpper() + greenHex.ToUpper() + blueHex.ToUpper();
             
@@ -86,9 +86,9 @@ namespace MyVerticalColorPicker.Operations
 
         public static Color GetWebSafeColorAsColor(Color rgb)
         {
-            string redHex = mappValueToWebSafeColor(rgb.R);
-            string greenHex = mappValueToWebSafeColor(rgb.G);
-            string blueHex = mappValueToWebSafeColor(rgb.B);
+            string redHex = MapValueToWebSafeColor(rgb.R);
+            string greenHex = MapValueToWebSafeColor(rgb.G);
+            string blueHex = MapValueToWebSafeColor(rgb.B);
 
             // Always six characters here because byte channels stay within 0–255, so ParseHexData
             // does not fall back to black.

@@ -9,7 +9,7 @@ namespace MyVerticalColorPicker.Operations
     /// </summary>
     public class AppMouseGrabber
     {
-        private bool _successfullMouseGrab;
+        private bool _successfulMouseGrab;
         public string Error;
         private Thread myThread;
         private bool _stopMouseGrabber;
@@ -22,7 +22,7 @@ namespace MyVerticalColorPicker.Operations
         public AppMouseGrabber()
         {
             this._stopMouseGrabber = false;
-            this._successfullMouseGrab = false;
+            this._successfulMouseGrab = false;
             this.Error = String.Empty;
         }
 
@@ -31,18 +31,18 @@ namespace MyVerticalColorPicker.Operations
             try
             {
                 _mouseHook = new AppHookOperations(true, false);
-                _successfullMouseGrab = true;
+                _successfulMouseGrab = true;
                 this._mouseHook.OnMouseActivity += new MouseEventHandler(MouseActivity_GetMouseState);
             }
             catch (Exception exc)
             {
-                _successfullMouseGrab = false;
+                _successfulMouseGrab = false;
                 Error = exc.Message;
             }
 
             // If the hook could not be created, Error holds the reason and the thread ends at
             // once.
-            if (!_successfullMouseGrab)
+            if (!_successfulMouseGrab)
             {
                 return;
             }
@@ -109,10 +109,10 @@ namespace MyVerticalColorPicker.Operations
             set { _mouseEventArgs = value; }
         }
 
-        public bool SuccessfullMouseGrab
+        public bool SuccessfulMouseGrab
         {
-            get { return this._successfullMouseGrab; }
-            set { this._successfullMouseGrab = value; }
+            get { return this._successfulMouseGrab; }
+            set { this._successfulMouseGrab = value; }
         }
     }
 }

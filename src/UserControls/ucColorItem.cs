@@ -18,7 +18,7 @@ namespace MyVerticalColorPicker.UserControls
         private int _iStartClickScrollY;
         private Point startResizePoint;
         private Size startResizeSize;
-        private ucColorItem.MovingAccrossColorItemHandler _movingAccrossColorItem;
+        private ucColorItem.MovingAcrossColorItemHandler _movingAcrossColorItem;
         AppRGBColor rgbColor;
         private Font _fontVerdanaSmall;
         private Font _fontVerdana;
@@ -49,22 +49,22 @@ namespace MyVerticalColorPicker.UserControls
         }
 
         Color _iBeforeDragging = Color.White;
-        public event MovingAccrossColorItemHandler MovingAccrossColorItem
+        public event MovingAcrossColorItemHandler MovingAcrossColorItem
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { _movingAccrossColorItem += value; }
+            add { _movingAcrossColorItem += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { _movingAccrossColorItem -= value; }
+            remove { _movingAcrossColorItem -= value; }
         }
         /// <summary>
         /// Listeners get the original mouse arguments, with this item passed as the extra argument.
         /// </summary>
         private void ucColorItem_MouseMove(object sender, MouseEventArgs e)
         {
-            if (_movingAccrossColorItem != null)
+            if (_movingAcrossColorItem != null)
             {
                 // -- delegate move
-                _movingAccrossColorItem(sender, e, this);
+                _movingAcrossColorItem(sender, e, this);
             }
 
         
@@ -231,7 +231,7 @@ namespace MyVerticalColorPicker.UserControls
             }
         }
 
-        public delegate void MovingAccrossColorItemHandler(object sender, EventArgs e, object extra);
+        public delegate void MovingAcrossColorItemHandler(object sender, EventArgs e, object extra);
 
         /// <summary>
         /// W, A, S and D nudge the item by one pixel. Other keys are ignored.

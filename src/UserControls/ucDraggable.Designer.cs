@@ -279,11 +279,11 @@ namespace MyVerticalColorPicker.UserControls
             this.DoubleBuffered = true;
             this.Name = "ucDraggable";
             this.Size = new System.Drawing.Size(130, 126);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.ucColorItem_Paint);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ucColorItem_MouseMove);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ucColorItem_MouseDown);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ucColorItem_MouseUp);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ucColorItem_KeyDown);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.ucDraggable_Paint);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ucDraggable_MouseMove);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ucDraggable_MouseDown);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ucDraggable_MouseUp);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ucDraggable_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -23,8 +23,8 @@ namespace MyVerticalColorPicker.UserControls
             
         }
 
-        #region Mouse Event Functions - ucColorItem
-        private void ucColorItem_MouseMove(object sender, MouseEventArgs e)
+        #region Mouse Event Functions - ucDraggable
+        private void ucDraggable_MouseMove(object sender, MouseEventArgs e)
         {
             if (_bIsDragging)
             {
@@ -47,7 +47,7 @@ namespace MyVerticalColorPicker.UserControls
             
         }
 
-        private void ucColorItem_MouseDown(object sender, MouseEventArgs e)
+        private void ucDraggable_MouseDown(object sender, MouseEventArgs e)
         {
             _iStartClickX = e.X;
             _iStartClickY = e.Y;
@@ -55,7 +55,7 @@ namespace MyVerticalColorPicker.UserControls
             _bIsDragging = true;
         }
 
-        private void ucColorItem_MouseUp(object sender, MouseEventArgs e)
+        private void ucDraggable_MouseUp(object sender, MouseEventArgs e)
         {
             bool tmpBool = _bIsDragging;
             _bIsDragging = false;
@@ -129,7 +129,7 @@ namespace MyVerticalColorPicker.UserControls
 
         #region Functions that aren't used for anything (yet)
 
-        private void ucColorItem_Paint(object sender, PaintEventArgs e)
+        private void ucDraggable_Paint(object sender, PaintEventArgs e)
         {
 
         }
@@ -148,7 +148,7 @@ namespace MyVerticalColorPicker.UserControls
             set { _lowerHeightLimit = value; }
         }
 
-        private void ucColorItem_KeyDown(object sender, KeyEventArgs e)
+        private void ucDraggable_KeyDown(object sender, KeyEventArgs e)
         {
             // W, A, S and D nudge the control one pixel while it has focus.
             if (e.KeyCode == Keys.D)

@@ -94,11 +94,11 @@ namespace MyVerticalColorPicker.UserControls
             this.DoubleBuffered = true;
             this.Name = "ucDraggableSimpleButton";
             this.Size = new System.Drawing.Size(25, 25);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.ucColorItem_Paint);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ucColorItem_MouseMove);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ucColorItem_MouseDown);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ucColorItem_MouseUp);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ucColorItem_KeyDown);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.ucDraggableSimpleButton_Paint);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ucDraggableSimpleButton_MouseMove);
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ucDraggableSimpleButton_MouseDown);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ucDraggableSimpleButton_MouseUp);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ucDraggableSimpleButton_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
 

@@ -36,7 +36,7 @@ namespace MyVerticalColorPicker.UserControls
         /// Moves the control by the mouse offset from the press point. e.X is relative to the
         /// control, which moves with the pointer, so the offset stays at the grab point.
         /// </summary>
-        private void ucColorItem_MouseMove(object sender, MouseEventArgs e)
+        private void ucDraggableSimpleButton_MouseMove(object sender, MouseEventArgs e)
         {
             if (_bIsDragging)
             {
@@ -55,19 +55,19 @@ namespace MyVerticalColorPicker.UserControls
             // scroll is ignored.
             _iStartClickScrollX = (this.Parent as Panel).HorizontalScroll.Value;
             _iStartClickScrollY = (this.Parent as Panel).VerticalScroll.Value;
-        } // end private void ucColorItem_MouseMove(object sender, MouseEventArgs e)
+        } // end private void ucDraggableSimpleButton_MouseMove(object sender, MouseEventArgs e)
 
-        private void ucColorItem_MouseDown(object sender, MouseEventArgs e)
+        private void ucDraggableSimpleButton_MouseDown(object sender, MouseEventArgs e)
         {
             _iStartClickX = e.X;
             _iStartClickY = e.Y;
             _bIsDragging = true;           
-        } // end private void ucColorItem_MouseDown(object sender, MouseEventArgs e)
+        } // end private void ucDraggableSimpleButton_MouseDown(object sender, MouseEventArgs e)
 
-        private void ucColorItem_MouseUp(object sender, MouseEventArgs e)
+        private void ucDraggableSimpleButton_MouseUp(object sender, MouseEventArgs e)
         {
             _bIsDragging = false;
-        } // end private void ucColorItem_MouseUp(object sender, MouseEventArgs e)
+        } // end private void ucDraggableSimpleButton_MouseUp(object sender, MouseEventArgs e)
 
         /// <summary>
         /// A left press on the grip shows an outline at the control's screen position. Subtracting
@@ -121,10 +121,10 @@ namespace MyVerticalColorPicker.UserControls
             }
         }
 
-        private void ucColorItem_Paint(object sender, PaintEventArgs e)
+        private void ucDraggableSimpleButton_Paint(object sender, PaintEventArgs e)
         {
               
-        } // end private void ucColorItem_Paint(object sender, PaintEventArgs e)
+        } // end private void ucDraggableSimpleButton_Paint(object sender, PaintEventArgs e)
 
         /// <summary>
         /// The limits are enforced only by grip resizing. Setting Size directly does not check
@@ -158,7 +158,7 @@ namespace MyVerticalColorPicker.UserControls
         /// W, A, S and D nudge the control by one pixel. This only fires while the control has
         /// focus.
         /// </summary>
-        private void ucColorItem_KeyDown(object sender, KeyEventArgs e)
+        private void ucDraggableSimpleButton_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.D)
             {
