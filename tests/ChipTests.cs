@@ -9,8 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The chips on the board, their menus, the board menu and the colour chip properties panel
-    /// (jobs 2, 7 to 10, 27 and 28).
+    /// The chips on the board, their menus, the board menu and the colour chip properties panel.
     /// </summary>
     public class ChipTests
     {

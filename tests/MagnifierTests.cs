@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Job 26: the magnifier reads the real screen (through the user32/gdi32 stand-in) under the
+    /// The magnifier reads the real screen (through the user32/gdi32 stand-in) under the
     /// real pointer, which xdotool moves, and takes the real Ctrl key.
     /// </summary>
     public class MagnifierTests

@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The hue and RGB pickers and the six numeric fields that follow them (jobs 3 to 6).
+    /// The hue and RGB pickers and the six numeric fields that follow them.
     /// </summary>
     public class PickerTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Jobs 22 to 25: a region dragged on the board after btnSelectChips, btnSelectRegionToAddChip
+    /// A region dragged on the board after btnSelectChips, btnSelectRegionToAddChip
     /// or btnSelectToDeletePoints, and the movement pad. The drag goes through the board's own
     /// MouseDown, MouseMove and MouseUp events, as the mouse raises them.
     /// </summary>

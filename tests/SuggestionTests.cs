@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Job 30: frmEnterRequests posts through AppRequestsAsync to the request-server stand-in
+    /// frmEnterRequests posts through AppRequestsAsync to the request-server stand-in
     /// that tests/run.sh starts (http_proxy) and whose store is $REQUEST_STORE.
     /// </summary>
     public class SuggestionTests

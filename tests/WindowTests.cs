@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Job 29: the window's size buttons, hiding to the tray on close, coming back, and the exit
+    /// The window's size buttons, hiding to the tray on close, coming back, and the exit
     /// items. Bare Xvfb has no window manager to obey a maximize, so only the way back to
     /// 646 x 392 can be seen here.
     /// </summary>
