@@ -195,7 +195,7 @@ namespace MyVerticalColorPicker
                                             // range. A missing element keeps AppRGBColor's own
                                             // starting value. No 0–255 check is made, so "300" is
                                             // stored as 300.
-                                            color.R = Convert.ToInt32(colorRNode.InnerText.ToString());
+                                            color.R = Convert.ToInt32(colorRNode.InnerText);
                                         }
                                         catch (Exception)
                                         {
@@ -208,7 +208,7 @@ namespace MyVerticalColorPicker
                                     {
                                         try
                                         {
-                                            color.G = Convert.ToInt32(colorGNode.InnerText.ToString());
+                                            color.G = Convert.ToInt32(colorGNode.InnerText);
                                         }
                                         catch (Exception)
                                         {
@@ -221,7 +221,7 @@ namespace MyVerticalColorPicker
                                     {
                                         try
                                         {
-                                            color.B = Convert.ToInt32(colorBNode.InnerText.ToString());
+                                            color.B = Convert.ToInt32(colorBNode.InnerText);
                                         }
                                         catch (Exception)
                                         {
@@ -238,7 +238,7 @@ namespace MyVerticalColorPicker
                                     {
                                         try
                                         {
-                                            colorItemXValue = Convert.ToInt32(colorItemX.InnerText.ToString());
+                                            colorItemXValue = Convert.ToInt32(colorItemX.InnerText);
                                         }
                                         catch (Exception)
                                         {
@@ -252,7 +252,7 @@ namespace MyVerticalColorPicker
                                     {
                                         try
                                         {
-                                            colorItemYValue = Convert.ToInt32(colorItemY.InnerText.ToString());
+                                            colorItemYValue = Convert.ToInt32(colorItemY.InnerText);
                                         }
                                         catch (Exception)
                                         {
@@ -268,7 +268,7 @@ namespace MyVerticalColorPicker
                                     {
                                         try
                                         {
-                                            colorItemWidthValue = Convert.ToInt32(colorItemWidth.InnerText.ToString());
+                                            colorItemWidthValue = Convert.ToInt32(colorItemWidth.InnerText);
                                         }
                                         catch (Exception)
                                         {
@@ -282,7 +282,7 @@ namespace MyVerticalColorPicker
                                     {
                                         try
                                         {
-                                            colorItemHeightValue = Convert.ToInt32(colorItemHeight.InnerText.ToString());
+                                            colorItemHeightValue = Convert.ToInt32(colorItemHeight.InnerText);
                                         }
                                         catch (Exception)
                                         {
@@ -296,7 +296,7 @@ namespace MyVerticalColorPicker
                                     {
                                         try
                                         {
-                                            color.ItemKey = colorItemKeyNode.InnerText.ToString();
+                                            color.ItemKey = colorItemKeyNode.InnerText;
                                         }
                                         catch (Exception exc)
                                         {
@@ -309,7 +309,7 @@ namespace MyVerticalColorPicker
                                     {
                                         try
                                         {
-                                            color.ItemDescription = colorItemDescNode.InnerText.ToString();
+                                            color.ItemDescription = colorItemDescNode.InnerText;
                                         }
                                         catch (Exception exc)
                                         {

@@ -42,9 +42,7 @@ namespace MyVerticalColorPicker
         /// </summary>
         public bool InitializeForm()
         {
-            var returnValue = true;
-
-            return returnValue;
+            return true;
         }
 
         public AppDefs.ACTION_SPECIFIER SpecifiedAction

@@ -145,8 +145,7 @@ namespace MyVerticalColorPicker
             {
                 if (myThread != null) 
                 {
-                    bool stillRunning = myThread.IsAlive;
-                    if (stillRunning)
+                    if (myThread.IsAlive)
                     {
 						Error = "Request process is running - cannot close!";
 						MessageBox.Show(Error, AppCurrentContext.GetInstance().ProgramName);
@@ -163,8 +162,7 @@ namespace MyVerticalColorPicker
 			{
 				if (myThread != null)
 				{
-					bool stillRunning = myThread.IsAlive;
-					if (stillRunning)
+					if (myThread.IsAlive)
 					{
 						Error = "Request process is running - cannot close!";
 						MessageBox.Show(Error, AppCurrentContext.GetInstance().ProgramName);
@@ -187,9 +185,8 @@ namespace MyVerticalColorPicker
 
 		private void txtRequests_KeyUp(object sender, KeyEventArgs e)
 		{
-			// 12000 matches the request box's MaxLength. For example, 150 typed chars shows "Chars
-			// left: 11850".
-			lblCharsLeft.Text = "Chars left: "+(12000 - txtRequests.Text.Length).ToString();
+			// MaxLength is 12000, so 150 typed chars show "Chars left: 11850".
+			lblCharsLeft.Text = "Chars left: "+(txtRequests.MaxLength - txtRequests.Text.Length).ToString();
 		}
 
         public frmMain FrmMain

@@ -213,14 +213,14 @@ namespace MyVerticalColorPicker
                             // Color.FromArgb(int, int, int) sets alpha to 255 and throws if any
                             // component is outside 0..255. The web-safe value is computed from
                             // this colour.
-                            webSafeColorAsColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                            webSafeColorAsColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                             output.Append(webSafeColorAsColor.R + "," + webSafeColorAsColor.G + "," + webSafeColorAsColor.B + AppDefs.NEWLINE);
                             
                         }
                         else if (exportPaletteAs == AppDefs.EXPORT_PALETTE_AS.WEBSAFE_TEXT_R_G_B_TO_CLIPBOARD ||
                                  exportPaletteAs == AppDefs.EXPORT_PALETTE_AS.WEBSAFE_TEXT_R_G_B_TO_FILE)
                         {
-                            webSafeKeyColorAsColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                            webSafeKeyColorAsColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                             if (colorItem.RgbColor.ItemKey != null)
                             {
                                 output.Append(colorItem.RgbColor.ItemKey + ",");
@@ -230,7 +230,7 @@ namespace MyVerticalColorPicker
                         else if (exportPaletteAs == AppDefs.EXPORT_PALETTE_AS.WEBSAFE_DESCRIPTION_R_G_B_TO_CLIPBOARD ||
                                  exportPaletteAs == AppDefs.EXPORT_PALETTE_AS.WEBSAFE_DESCRIPTION_R_G_B_TO_FILE)
                         {
-                            webSafeDescriptionColorAsColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                            webSafeDescriptionColorAsColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                             if (colorItem.RgbColor.ItemDescription != null)
                             {
                                 output.Append(colorItem.RgbColor.ItemDescription + ",");
@@ -240,7 +240,7 @@ namespace MyVerticalColorPicker
                         else if (exportPaletteAs == AppDefs.EXPORT_PALETTE_AS.WEBSAFE_TEXT_DESCRIPTION_R_G_B_TO_CLIPBOARD ||
                                  exportPaletteAs == AppDefs.EXPORT_PALETTE_AS.WEBSAFE_TEXT_DESCRIPTION_R_G_B_TO_FILE)
                             {
-                            webSafeTextKeyDescriptionColorAsColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                            webSafeTextKeyDescriptionColorAsColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                             if (colorItem.RgbColor.ItemKey != null)
                             {
                                 output.Append(colorItem.RgbColor.ItemKey + ",");
@@ -258,13 +258,13 @@ namespace MyVerticalColorPicker
                         {
                             // The hex modes write a single string per chip from GetWebSafeColor,
                             // in place of three comma-separated numbers.
-                            webSafeColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                            webSafeColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                             output.Append(webSafeColorAsHex + AppDefs.NEWLINE);
                         }
                         else if (exportPaletteAs == AppDefs.EXPORT_PALETTE_AS.WEBSAFE_TEXT_R_G_B_TO_CLIPBOARD_HEX ||
                                  exportPaletteAs == AppDefs.EXPORT_PALETTE_AS.WEBSAFE_TEXT_R_G_B_TO_FILE_HEX)
                         {
-                            webSafeKeyColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                            webSafeKeyColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                             if (colorItem.RgbColor.ItemKey != null)
                             {
                                 output.Append(colorItem.RgbColor.ItemKey + ",");
@@ -274,7 +274,7 @@ namespace MyVerticalColorPicker
                         else if (exportPaletteAs == AppDefs.EXPORT_PALETTE_AS.WEBSAFE_DESCRIPTION_R_G_B_TO_CLIPBOARD_HEX ||
                                  exportPaletteAs == AppDefs.EXPORT_PALETTE_AS.WEBSAFE_DESCRIPTION_R_G_B_TO_FILE_HEX)
                         {
-                            webSafeDescriptionColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                            webSafeDescriptionColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                             if (colorItem.RgbColor.ItemDescription != null)
                             {
                                 output.Append(colorItem.RgbColor.ItemDescription + ",");
@@ -284,7 +284,7 @@ namespace MyVerticalColorPicker
                         else if (exportPaletteAs == AppDefs.EXPORT_PALETTE_AS.WEBSAFE_TEXT_DESCRIPTION_R_G_B_TO_CLIPBOARD_HEX ||
                                  exportPaletteAs == AppDefs.EXPORT_PALETTE_AS.WEBSAFE_TEXT_DESCRIPTION_R_G_B_TO_FILE_HEX)
                         {
-                            webSafeTextKeyDescriptionColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                            webSafeTextKeyDescriptionColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                             if (colorItem.RgbColor.ItemKey != null)
                             {
                                 output.Append(colorItem.RgbColor.ItemKey + ",");
@@ -344,7 +344,7 @@ namespace MyVerticalColorPicker
                         bool written = fOps.CreateTextFile(path, output.ToString());
                         if (written == false)
                         {
-                            MessageBox.Show(fOps.Error.ToString(), AppCurrentContext.GetInstance().ProgramName);
+                            MessageBox.Show(fOps.Error, AppCurrentContext.GetInstance().ProgramName);
                             return;
                         }
 
@@ -449,22 +449,22 @@ namespace MyVerticalColorPicker
                 {
                     // WriteHexData formats the chip's own colour. The WEBSAFE_..._AS_HEX branches
                     // below use GetWebSafeColor instead.
-                    rgbDataAsHex = AppGeneralOperations.WriteHexData(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                    rgbDataAsHex = AppGeneralOperations.WriteHexData(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                     Clipboard.SetText(rgbDataAsHex);
                 }
                 else if (exportColorChip == AppDefs.EXPORT_COLOR_CHIP_AS.TEXT_R_G_B_AS_HEX)
                 {
-                    keyRgbColorAsHex = AppGeneralOperations.WriteHexData(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                    keyRgbColorAsHex = AppGeneralOperations.WriteHexData(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                     Clipboard.SetText(colorItem.RgbColor.ItemKey + "," + keyRgbColorAsHex);
                 }
                 else if (exportColorChip == AppDefs.EXPORT_COLOR_CHIP_AS.DESCRIPTION_R_G_B_AS_HEX)
                 {
-                    descriptionRgbColorAsHex = AppGeneralOperations.WriteHexData(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                    descriptionRgbColorAsHex = AppGeneralOperations.WriteHexData(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                     Clipboard.SetText(colorItem.RgbColor.ItemDescription + "," + descriptionRgbColorAsHex);
                 }
                 else if (exportColorChip == AppDefs.EXPORT_COLOR_CHIP_AS.TEXT_DESCRIPTION_R_G_B_AS_HEX)
                 {
-                    textKeyDescriptionRgbColorAsHex = AppGeneralOperations.WriteHexData(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));   
+                    textKeyDescriptionRgbColorAsHex = AppGeneralOperations.WriteHexData(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));   
                     Clipboard.SetText(colorItem.RgbColor.ItemKey + "," + colorItem.RgbColor.ItemDescription + "," + textKeyDescriptionRgbColorAsHex);
                 }
                 //</Hex off group>
@@ -474,22 +474,22 @@ namespace MyVerticalColorPicker
                 {
                     // The colour is first mapped to its web-safe equivalent, and its R, G and B
                     // are written as decimal numbers.
-                    webSafeRGBColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                    webSafeRGBColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                     Clipboard.SetText(webSafeRGBColor.R + "," + webSafeRGBColor.G + "," + webSafeRGBColor.B);
                 }
                 else if (exportColorChip == AppDefs.EXPORT_COLOR_CHIP_AS.WEBSAFE_TEXT_R_G_B)
                 {
-                    webSafeTextKeyRGBColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                    webSafeTextKeyRGBColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                     Clipboard.SetText(colorItem.RgbColor.ItemKey + "," + webSafeTextKeyRGBColor.R + "," + webSafeTextKeyRGBColor.G + "," + webSafeTextKeyRGBColor.B);
                 }
                 else if (exportColorChip == AppDefs.EXPORT_COLOR_CHIP_AS.WEBSAFE_DESCRIPTION_R_G_B)
                 {
-                    webSafeDescriptionRGBColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                    webSafeDescriptionRGBColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                     Clipboard.SetText(colorItem.RgbColor.ItemDescription + "," + webSafeDescriptionRGBColor.R + "," + webSafeDescriptionRGBColor.G + "," + webSafeDescriptionRGBColor.B);
                 }
                 else if (exportColorChip == AppDefs.EXPORT_COLOR_CHIP_AS.WEBSAFE_TEXT_DESCRIPTION_R_G_B)
                 {
-                    webSafeTextKeyDescriptionRGBColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                    webSafeTextKeyDescriptionRGBColor = AppGeneralOperations.GetWebSafeColorAsColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                     Clipboard.SetText(colorItem.RgbColor.ItemKey + "," + colorItem.RgbColor.ItemDescription + "," + webSafeTextKeyDescriptionRGBColor.R  + "," + 
                                                                                                  webSafeTextKeyDescriptionRGBColor.G  + "," +
                                                                                                  webSafeTextKeyDescriptionRGBColor.B);
@@ -498,22 +498,22 @@ namespace MyVerticalColorPicker
                 //<Hex off group>
                 else if (exportColorChip == AppDefs.EXPORT_COLOR_CHIP_AS.WEBSAFE_R_G_B_AS_HEX)
                 {
-                    webSafeRgbColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                    webSafeRgbColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                     Clipboard.SetText(webSafeRgbColorAsHex);
                 }
                 else if (exportColorChip == AppDefs.EXPORT_COLOR_CHIP_AS.WEBSAFE_TEXT_R_G_B_AS_HEX)
                 {
-                    webSafeTextKeyRgbColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                    webSafeTextKeyRgbColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                     Clipboard.SetText(colorItem.RgbColor.ItemKey + "," + webSafeTextKeyRgbColorAsHex);
                 }
                 else if (exportColorChip == AppDefs.EXPORT_COLOR_CHIP_AS.WEBSAFE_DESCRIPTION_R_G_B_AS_HEX)
                 {
-                    webSafeDescriptionRgbColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                    webSafeDescriptionRgbColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                     Clipboard.SetText(colorItem.RgbColor.ItemDescription + "," + webSafeDescriptionRgbColorAsHex);
                 }
                 else if (exportColorChip == AppDefs.EXPORT_COLOR_CHIP_AS.WEBSAFE_TEXT_DESCRIPTION_R_G_B_AS_HEX)
                 {
-                    webSafeTextKeyDescriptionRgbColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb((int)colorItem.RgbColor.R, (int)colorItem.RgbColor.G, (int)colorItem.RgbColor.B));
+                    webSafeTextKeyDescriptionRgbColorAsHex = AppGeneralOperations.GetWebSafeColor(Color.FromArgb(colorItem.RgbColor.R, colorItem.RgbColor.G, colorItem.RgbColor.B));
                     Clipboard.SetText(colorItem.RgbColor.ItemKey + "," + colorItem.RgbColor.ItemDescription + "," + webSafeTextKeyDescriptionRgbColorAsHex);
                 }//</Hex off group>
 

@@ -141,7 +141,7 @@ namespace MyVerticalColorPicker
                     // enumeration.
                     foreach (ListViewItem lviColorPalette in listViewColors.SelectedItems)
                     {
-                        listOfColorPaletteItems.Add((ListViewItem)lviColorPalette);
+                        listOfColorPaletteItems.Add(lviColorPalette);
                         if (lviColorPalette.Tag is AppColorPalette)
                         {
                              
@@ -238,7 +238,7 @@ namespace MyVerticalColorPicker
                     // later loop works on a fixed set of items.
                     foreach (ListViewItem lviColorPalette in listViewColors.SelectedItems)
                     {
-                        listOfColorPaletteItems.Add((ListViewItem)lviColorPalette);
+                        listOfColorPaletteItems.Add(lviColorPalette);
                         if (lviColorPalette.Tag is AppColorPalette)
                         {
 

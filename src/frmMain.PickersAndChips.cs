@@ -270,7 +270,7 @@ namespace MyVerticalColorPicker
                     {
                         if (li.Tag is AppColorPalette)
                         {
-                            _paletteNames.Add(((AppColorPalette)li.Tag).PaletteName.ToString());
+                            _paletteNames.Add(((AppColorPalette)li.Tag).PaletteName);
                         }
                     }
 
@@ -332,7 +332,7 @@ namespace MyVerticalColorPicker
                 {
                     if (li.Tag is AppColorPalette)
                     {
-                        _paletteNames.Add(((AppColorPalette)li.Tag).PaletteName.ToString());
+                        _paletteNames.Add(((AppColorPalette)li.Tag).PaletteName);
                     }
                 }
 
@@ -345,9 +345,7 @@ namespace MyVerticalColorPicker
                 // cancel, the current chips and the name stay as they were.
                 if (_newPalette.IsOkOrCancel)
                 {
-                    string _newPaletteName = _newPalette.PaletteName;
-
-                    this._newPaletteName = _newPaletteName;
+                    _newPaletteName = _newPalette.PaletteName;
                     PaletteNameChangeUpdateMainFormText();
 
                     _paletteFile = Guid.NewGuid().ToString() + ".xml";
@@ -954,7 +952,7 @@ namespace MyVerticalColorPicker
                 {
                     if (li.Tag is AppColorPalette)
                     {
-                        _paletteNames.Add(((AppColorPalette)li.Tag).PaletteName.ToString());
+                        _paletteNames.Add(((AppColorPalette)li.Tag).PaletteName);
                     }
                 }
 

@@ -255,7 +255,7 @@ namespace MyVerticalColorPicker
 
 							if(!done)
 							{
-								MessageBox.Show(fileOpp.Error.ToString(), AppCurrentContext.GetInstance().ProgramName);
+								MessageBox.Show(fileOpp.Error, AppCurrentContext.GetInstance().ProgramName);
 							}
 						}
 						saveFileDlg.Dispose();
@@ -275,9 +275,6 @@ namespace MyVerticalColorPicker
 
 			if(_selectingRegion)
 			{
-				// This Graphics object is not used for drawing; it is only disposed.
-				System.Drawing.Graphics graphics = this.CreateGraphics();
-
 				// If we are sure that we have selected a region using the mouse...
 				if (_selectedRegion == true)
 				{
@@ -287,8 +284,6 @@ namespace MyVerticalColorPicker
 					// direction.
 					Outline.Show(new Point(this.Left + Math.Min(_startRegionX, _lastMouseX) + 5, this.Top + Math.Min(_startRegionY, _lastMouseY) + this.pnlTop.Height + pnlColors.Top - 10), new Size(Math.Abs(_lastMouseX - _startRegionX), Math.Abs(_lastMouseY - _startRegionY)));
 				}
-
-				graphics.Dispose();
 			}
 		}
 
@@ -571,12 +566,12 @@ namespace MyVerticalColorPicker
 										}
 							
 
-										if(colorPoint.ItemKey.ToString().ToUpper().Contains(searchText.ToUpper()))
+										if(colorPoint.ItemKey.ToUpper().Contains(searchText.ToUpper()))
 										{
 											thisItemMatches = true;
 										}
 							
-										if(colorPoint.ItemDescription.ToString().ToUpper().Contains(searchText.ToUpper()))
+										if(colorPoint.ItemDescription.ToUpper().Contains(searchText.ToUpper()))
 										{
 											thisItemMatches = true;
 										}

@@ -679,7 +679,7 @@ namespace MyVerticalColorPicker
             // Let the user edit the key and description of the clicked on
             // component
             //
-            if ((sender is ucColorItem) && (sender is ucColorItem))
+            if (sender is ucColorItem)
             {
                 ucColorItem clickedColorItem = (ucColorItem)sender;
                 AppRGBColor rgb = clickedColorItem.RgbColor;
@@ -803,14 +803,10 @@ namespace MyVerticalColorPicker
             
             if (_selectingRegion)
             {
-                Graphics _gf = this.CreateGraphics();
-
                 if (_selectedRegion)
                 {
                     Outline.Show(new Point(this.Left + _startRegionX, this.Top + _startRegionY), new Size(System.Math.Abs(_lastMouseX - _startRegionX), System.Math.Abs(_lastMouseY - _startRegionY)));
                 }
-
-                _gf.Dispose();
             }
         }
 

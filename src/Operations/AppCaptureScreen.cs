@@ -21,8 +21,8 @@ namespace MyVerticalColorPicker.Operations
 
             if (hBitmap != IntPtr.Zero)
             {
-                IntPtr hOld = (IntPtr)PlatformInvokeGDI32.SelectObject(hMem, hBitmap);
-                PlatformInvokeGDI32.BitBlt(hMem, 0, 0, size.cx, size.cy, hdc, 0, 0, 13369376);
+                IntPtr hOld = PlatformInvokeGDI32.SelectObject(hMem, hBitmap);
+                PlatformInvokeGDI32.BitBlt(hMem, 0, 0, size.cx, size.cy, hdc, 0, 0, PlatformInvokeGDI32.SRCCOPY);
                 // The previous object is selected back before the memory DC is deleted, so hBitmap
                 // is no longer held by a DC when it is converted and freed.
                 PlatformInvokeGDI32.SelectObject(hMem, hOld);
@@ -54,8 +54,8 @@ namespace MyVerticalColorPicker.Operations
 
             if (hBitmap != IntPtr.Zero)
             {
-                IntPtr hOld = (IntPtr)PlatformInvokeGDI32.SelectObject(hMem, hBitmap);
-                PlatformInvokeGDI32.BitBlt(hMem, 0, 0, size.cx, size.cy, hdc, x-offsetX, y-offsetY, 13369376);
+                IntPtr hOld = PlatformInvokeGDI32.SelectObject(hMem, hBitmap);
+                PlatformInvokeGDI32.BitBlt(hMem, 0, 0, size.cx, size.cy, hdc, x-offsetX, y-offsetY, PlatformInvokeGDI32.SRCCOPY);
                 PlatformInvokeGDI32.SelectObject(hMem, hOld);
                 PlatformInvokeGDI32.DeleteDC(hMem);
                 PlatformInvokeUSER32.ReleaseDC(PlatformInvokeUSER32.GetDesktopWindow(), hdc);

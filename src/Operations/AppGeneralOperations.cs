@@ -21,8 +21,6 @@ namespace MyVerticalColorPicker.Operations
         /// </summary>
         public static string WriteHexData(Color rgb)
         {
-            string hex_data = string.Empty;
-
             // Convert.ToString gives one digit below 16, hence the zero padding.
             string redHex = Convert.ToString(rgb.R, 16);
             if (redHex.Length < 2)
@@ -36,9 +34,7 @@ namespace MyVerticalColorPicker.Operations
             if (blueHex.Length < 2)
                 blueHex = "0" + blueHex;
 
-            hex_data = redHex.ToUpper() + greenHex.ToUpper() + blueHex.ToUpper();
-
-            return hex_data;
+            return redHex.ToUpper() + greenHex.ToUpper() + blueHex.ToUpper();
         }
 
         /// <summary>
@@ -73,15 +69,11 @@ namespace MyVerticalColorPicker.Operations
 
         public static string GetWebSafeColor(Color rgb)
         {
-            string hex_data = string.Empty;
-
             string redHex = MapValueToWebSafeColor(rgb.R);
             string greenHex = MapValueToWebSafeColor(rgb.G);
             string blueHex = MapValueToWebSafeColor(rgb.B);
 
-           hex_data = redHex.ToUpper() + greenHex.ToUpper() + blueHex.ToUpper();
-            
-            return hex_data;
+            return redHex.ToUpper() + greenHex.ToUpper() + blueHex.ToUpper();
         }
 
         public static Color GetWebSafeColorAsColor(Color rgb)
@@ -92,8 +84,7 @@ namespace MyVerticalColorPicker.Operations
 
             // Always six characters here because byte channels stay within 0–255, so ParseHexData
             // does not fall back to black.
-            Color webSafeColor = ParseHexData(redHex + greenHex + blueHex);
-            return webSafeColor;
+            return ParseHexData(redHex + greenHex + blueHex);
           
         }
 
@@ -148,9 +139,7 @@ namespace MyVerticalColorPicker.Operations
                 {
                 }
 
-                Color fromArgbColor = Color.FromArgb(red, green, blue);           
-
-                return fromArgbColor;
+                return Color.FromArgb(red, green, blue);
             }
             catch(Exception)
             {

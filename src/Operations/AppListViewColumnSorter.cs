@@ -29,7 +29,6 @@ namespace MyVerticalColorPicker.Operations
 
             listviewX = (ListViewItem)x;
             listviewY = (ListViewItem)y;
-            ListView ListViewOb = listviewX.ListView;
 
             // Column 2 is compared as integers, so "9" sorts before "10", where a text comparison
             // would put "10" first. Its text must parse as an int, or Convert.ToInt32 throws.

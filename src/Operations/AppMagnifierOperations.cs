@@ -4,8 +4,9 @@ using System.Windows.Forms;
 
 namespace MyVerticalColorPicker.Operations
 {
-    // Summary:
-    //     Size
+    /// <summary>
+    /// Size
+    /// </summary>
     public struct SIZE
     {
         /// <summary>
@@ -167,10 +168,8 @@ namespace MyVerticalColorPicker.Operations
                     } //end while
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string stackTrace = ex.StackTrace;
-                string message = ex.Message;
             }
             finally
             {

@@ -27,6 +27,6 @@ namespace MyVerticalColorPicker.Operations
         /// This raster operation makes BitBlt copy the source rectangle into the destination
         /// unchanged.
         /// </summary>
-        public const int SRCCOPY = (int)0x00CC0020;    
+        public const int SRCCOPY = 0x00CC0020;    
     }   
 }

@@ -57,7 +57,6 @@ namespace MyVerticalColorPicker.UserControls
 
         private void ucDraggable_MouseUp(object sender, MouseEventArgs e)
         {
-            bool tmpBool = _bIsDragging;
             _bIsDragging = false;
         }
 
@@ -262,7 +261,6 @@ namespace MyVerticalColorPicker.UserControls
 
         private void btnCloseColorChipPropertiesWindow_Click(object sender, EventArgs e)
         {
-            frmMain tmpOwnerForm = this.FrmMain;
         }
 
         public frmMain FrmMain
